@@ -178,6 +178,7 @@ namespace SelriVel.Office365AdminTool.Presenter.UserControls
                     try
                     {
                         DataRow dataRow = null;
+                        m_objMailBoxInfoDataTable.Rows.Clear();
 
                         m_objMailresults = Common.Common.m_objModelForOffice365.GetAllUsersInfo();
 
