@@ -7,7 +7,6 @@ using System.Management.Automation.Runspaces;
 using System.Security;
 using System.Windows.Forms;
 using SelriVel.Office365AdminTool.Common;
-using SelriVel.Office365AdminTool.Email;
 using SelriVel.Office365AdminTool.Events;
 using SelriVel.WindowPowerShellCMDLetManager;
 using Microsoft.Exchange.WebServices.Data;

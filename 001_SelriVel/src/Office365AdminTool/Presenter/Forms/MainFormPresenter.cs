@@ -1,11 +1,9 @@
 using System;
 using SelriVel.Office365AdminTool.View.UserControls;
-using SelriVel.Office365AdminTool.Model.Office365;
 using System.Windows.Forms;
 using log4net;
 using Microsoft.Exchange.WebServices.Data;
 using SelriVel.Office365AdminTool.View.Forms;
-using SelriVel.Office365AdminTool.Model.ExchangeWebServices;
 using SelriVel.Office365AdminTool.Presenter.UserControls;
 using SelriVel.Office365AdminTool.Common;
 

@@ -3,7 +3,7 @@ using System.Linq;
 using System.Windows.Forms;
 using SelriVel.Office365AdminTool.Common;
 using log4net;
-using SelriVel.WindowPowerShellCMDLetManager.CommonMember;
+using static SelriVel.WindowPowerShellCMDLetManager.CommonMember;
 
 
 

@@ -5,13 +5,11 @@ using System.Data;
 using System.Management.Automation;
 using System.Management.Automation.Runspaces;
 using SelriVel.WindowPowerShellCMDLetManager;
-using SelriVel.WindowPowerShellCMDLetManager.CommonMember;
+using static SelriVel.WindowPowerShellCMDLetManager.CommonMember;
 using log4net;
 using SelriVel.Office365AdminTool.Common;
 using System.Windows.Forms;
 using System.IO;
-using SelriVel.Office365AdminTool.WPSCMDLetOperator;
-using SelriVel.WindowPowerShellCMDLetManager.User;
 using System.Data.OleDb;
 
 

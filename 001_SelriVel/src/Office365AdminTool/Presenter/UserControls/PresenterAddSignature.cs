@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.Collections.ObjectModel;
 using System.Data;
 using SelriVel.Office365AdminTool.Common;
-using SelriVel.Office365AdminTool.Model.Utility;
 using MarkupConverter;
 using System.Collections;
 using log4net;

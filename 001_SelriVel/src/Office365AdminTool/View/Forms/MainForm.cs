@@ -4,7 +4,6 @@ using System.IO;
 using SysLicensGeneration;
 using DevComponents.DotNetBar;
 using log4net;
-using SelriVel.Office365AdminTool.Manager;
 using SelriVel.Office365AdminTool.Common;
 using SelriVel.Office365AdminTool.Events;
 using SelriVel.Office365AdminTool.ViewManager;

@@ -91,7 +91,7 @@ namespace SelriVel.Office365AdminTool.View.Forms
                     else
                     {
                         MessageBox.Show(COMMONMESSAGE.UTIL_MSG_SELECT_LICENSE_FILE, "PrinoVex License Generator", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                        Util.ShowAlert(COMMONMESSAGE.MESSAGE_CAPTION, COMMONMESSAGE.MESSAGE_CAPTION, COMMONMESSAGE.UTIL_MSG_SELECT_LICENSE_FILE, Choice.OK, IconType.Warning);
+                        Util.ShowAlert(COMMONMESSAGE.MESSAGE_CAPTION, COMMONMESSAGE.MESSAGE_CAPTION, COMMONMESSAGE.UTIL_MSG_SELECT_LICENSE_FILE, Choice.OK, IconType.WARNING);
                     }
 
                 }
@@ -166,12 +166,12 @@ namespace SelriVel.Office365AdminTool.View.Forms
 
                             smtpclient.Send(mailmsg);
 
-                            Util.ShowAlert(COMMONMESSAGE.MESSAGE_CAPTION, COMMONMESSAGE.MESSAGE_CAPTION, COMMONMESSAGE.UTIL_MSG_WILL_GET_LICENSE_AFTER_VERIFICATION, Choice.OK, IconType.Information);
+                            Util.ShowAlert(COMMONMESSAGE.MESSAGE_CAPTION, COMMONMESSAGE.MESSAGE_CAPTION, COMMONMESSAGE.UTIL_MSG_WILL_GET_LICENSE_AFTER_VERIFICATION, Choice.OK, IconType.INFORMATION);
                         }
                         catch (Exception error)
                         {
                             m_objLogFile.LogError(m_strClassName, "btnActivate_Click", error);
-                            Util.ShowAlert(COMMONMESSAGE.MESSAGE_CAPTION, COMMONMESSAGE.MESSAGE_CAPTION, COMMONMESSAGE.UTIL_MSG_UNABLE_TO_SEND_DEMO_LICENSE_FILE, Choice.OK, IconType.Warning);
+                            Util.ShowAlert(COMMONMESSAGE.MESSAGE_CAPTION, COMMONMESSAGE.MESSAGE_CAPTION, COMMONMESSAGE.UTIL_MSG_UNABLE_TO_SEND_DEMO_LICENSE_FILE, Choice.OK, IconType.WARNING);
                         }
                         finally
                         {
@@ -182,7 +182,7 @@ namespace SelriVel.Office365AdminTool.View.Forms
                     else
                     {
                         MessageBox.Show(COMMONMESSAGE.UTIL_MSG_ENTER_ALL_DETAILS, "PrinoVex License Generator", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                        Util.ShowAlert(COMMONMESSAGE.MESSAGE_CAPTION, COMMONMESSAGE.MESSAGE_CAPTION, COMMONMESSAGE.UTIL_MSG_ENTER_ALL_DETAILS, Choice.OK, IconType.Error);
+                        Util.ShowAlert(COMMONMESSAGE.MESSAGE_CAPTION, COMMONMESSAGE.MESSAGE_CAPTION, COMMONMESSAGE.UTIL_MSG_ENTER_ALL_DETAILS, Choice.OK, IconType.ERROR);
                     }
                 }
                 else
@@ -236,7 +236,7 @@ namespace SelriVel.Office365AdminTool.View.Forms
         {
             try
             {
-                if (DialogResult.Yes == Util.ShowAlert(COMMONMESSAGE.MESSAGE_CAPTION, COMMONMESSAGE.MESSAGE_CAPTION, COMMONMESSAGE.MESSAGE_MAIN_FORM_CLOSE, Choice.YesNo, IconType.Warning))
+                if (DialogResult.Yes == Util.ShowAlert(COMMONMESSAGE.MESSAGE_CAPTION, COMMONMESSAGE.MESSAGE_CAPTION, COMMONMESSAGE.MESSAGE_MAIN_FORM_CLOSE, Choice.YESNO, IconType.WARNING))
                 {
                     
                     this.CancelClicked = true;
