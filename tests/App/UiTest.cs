@@ -16,7 +16,8 @@ namespace Tests.App
     /// working folder, and answers every modal dialog from the test: message boxes (MessageBox,
     /// MessageBoxEx, Util.ShowAlert; on any thread) get the next of Answers (else OK, or No where
     /// there is no OK) and their text goes to Dialogs; file and folder dialogs get the next of
-    /// Files (else Cancel); any other form (SysActivation...) goes to OnForm.
+    /// Files (else Cancel); any other form (SysActivation...) goes to OnForm. The title bar's
+    /// BUY/SUPPORT and help buttons are Click("btnSettings") and Click("btnHelp").
     /// Usage: using (UiTest ui = UiTest.Open()) { ui.SignIn(); ... }
     /// </summary>
     public sealed class UiTest : IDisposable
@@ -153,12 +154,6 @@ namespace Tests.App
             else typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(objControl, new object[] { EventArgs.Empty });
         }
 
-        /// <summary>Calls a private event handler of the form, e.g. the title bar's BUY/SUPPORT or help button.</summary>
-        public void Raise(string p_strHandler)
-        {
-            Form.GetType().GetMethod(p_strHandler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Form, new object[] { Form, EventArgs.Empty });
-        }
-
         private static bool IsShown(Control p_objControl)
         {
             for (Control c = p_objControl; c != null; c = c.Parent)
@@ -195,15 +190,10 @@ namespace Tests.App
                 m_objSeen.Add(f);
                 Forms.Add(f);
                 Type objType = f.GetType();
-                if (objType.Name == "MessageBoxForm")
+                if (objType.Name == "MessageBoxForm" || f.Name == "MessageBoxEx")
                 {
-                    string strText = (string)Field(f, objType, "msgbox_text");
-                    MessageBoxButtons enButtons = (MessageBoxButtons)Field(f, objType, "msgbox_buttons");
-                    lock (Dialogs) Dialogs.Add(strText);
-                    DialogResult enAnswer = Answers.Count > 0 ? Answers.Dequeue()
-                        : enButtons == MessageBoxButtons.OK || enButtons == MessageBoxButtons.OKCancel ? DialogResult.OK : DialogResult.No;
-                    if (enAnswer == DialogResult.No && enButtons == MessageBoxButtons.RetryCancel) enAnswer = DialogResult.Cancel;
-                    f.BeginInvoke((Action)(() => f.DialogResult = enAnswer));
+                    Form objBox = f;
+                    f.BeginInvoke((Action)(() => AnswerMessage(objBox)));
                 }
                 else if (objType.Name == "DialogForm")
                 {
@@ -228,6 +218,41 @@ namespace Tests.App
                 else
                     f.BeginInvoke((Action)(() => f.DialogResult = DialogResult.Cancel));
             }
+        }
+
+        /// <summary>
+        /// Records the box's text and answers it. Mono's MessageBox (also behind Util.ShowAlert)
+        /// keeps its text in a field; the MessageBoxEx stand-in shows it in lblMessage, with one
+        /// button per answer.
+        /// </summary>
+        private void AnswerMessage(Form p_objBox)
+        {
+            string strText;
+            DialogResult[] arrOffered;
+            Type objType = p_objBox.GetType();
+            if (p_objBox.Name == "MessageBoxEx")
+            {
+                strText = p_objBox.Controls.Find("lblMessage", true)[0].Text;
+                arrOffered = Descendants(p_objBox).OfType<Button>().Select(b => b.DialogResult).ToArray();
+            }
+            else
+            {
+                strText = (string)Field(p_objBox, objType, "msgbox_text");
+                MessageBoxButtons enButtons = (MessageBoxButtons)Field(p_objBox, objType, "msgbox_buttons");
+                arrOffered = enButtons == MessageBoxButtons.OK ? new[] { DialogResult.OK }
+                    : enButtons == MessageBoxButtons.OKCancel ? new[] { DialogResult.OK, DialogResult.Cancel }
+                    : enButtons == MessageBoxButtons.RetryCancel ? new[] { DialogResult.Retry, DialogResult.Cancel }
+                    : new[] { DialogResult.Yes, DialogResult.No, DialogResult.Cancel };
+            }
+            DialogResult enAnswer;
+            lock (Dialogs)
+            {
+                Dialogs.Add(strText);
+                enAnswer = Answers.Count > 0 ? Answers.Dequeue()
+                    : arrOffered.Contains(DialogResult.OK) ? DialogResult.OK
+                    : arrOffered.Contains(DialogResult.No) ? DialogResult.No : DialogResult.Cancel;
+            }
+            p_objBox.DialogResult = enAnswer;
         }
 
         private string[] Licences()
