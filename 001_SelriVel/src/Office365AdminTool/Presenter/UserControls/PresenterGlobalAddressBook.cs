@@ -108,6 +108,7 @@ namespace SelriVel.Office365AdminTool.Presenter.UserControls
             bool f_boolSuccessToProcess = false;
             try
             {
+                CreateMailBoxInformaDataTable(ref m_objMailBoxInfoDataTable);
                 CreateBGWorkerToFetchMailBoxes();
                 // The argument is passed to DoWork as e.Argument. The handler never reads it.
                 m_objBGWorkerGetMailBoxes.RunWorkerAsync(this);
