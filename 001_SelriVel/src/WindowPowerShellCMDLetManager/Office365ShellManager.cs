@@ -467,7 +467,7 @@ namespace SelriVel.WindowPowerShellCMDLetManager
                         // Write method for execution
                         Command addCommand = new Command("Add-DistributionGroupMember");
                         PowerShellInstance.Commands.AddCommand(addCommand);
-                        PowerShellInstance.Commands.AddParameter("Name", Alias);
+                        PowerShellInstance.Commands.AddParameter("Member", Alias);
                         PowerShellInstance.Commands.AddParameter("Identity", "test");
                         // Invoke() executes all commands  
                         foreach (PSObject l_strData in PowerShellInstance.Invoke())
