@@ -262,7 +262,7 @@ namespace SelriVel.Office365AdminTool.Model
                 // service is Exchange 2010. Any exception leaves m_ExchangeService unchanged and
                 // returns false, so AddSignature must not be called unless this returned true.
                 Office365Engine objEngi = new Office365Engine();
-                m_ExchangeService = objEngi.Authenticate("", m_strO365UserName, m_strO365UserPassword, Office365Engine.ExchangeServerVersion.Ex2010);
+                m_ExchangeService = objEngi.Authenticate("", m_strO365UserName, m_strO365UserPassword, Office365Engine.ExchangeServerVersion.EXCHANGE2010);
                 boolLoginFlag = true;
             }
             catch (Exception)
