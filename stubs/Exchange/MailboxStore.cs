@@ -36,16 +36,17 @@ namespace Stubs.Office365
             new[] { "tasks", "Tasks", "IPF.Task", "msgfolderroot" },
         };
 
-        /// <summary>The well-known folder of that name, created with its parents on first use.</summary>
+        /// <summary>The well-known folder of that name; the well-known folders are made on first use.</summary>
         public MailFolder WellKnownFolder(string p_strName)
         {
+            foreach (string[] arrEntry in s_arrWellKnown)
+            {
+                if (Folders.Any(f => f.WellKnownName == arrEntry[0])) continue;
+                MailFolder objParent = arrEntry[3] == null ? null : Folders.First(f => f.WellKnownName == arrEntry[3]);
+                Folders.Add(new MailFolder { Id = NewId(), ParentId = objParent == null ? null : objParent.Id, DisplayName = arrEntry[1], FolderClass = arrEntry[2], WellKnownName = arrEntry[0] });
+            }
             MailFolder objFolder = Folders.FirstOrDefault(f => string.Equals(f.WellKnownName, p_strName, StringComparison.OrdinalIgnoreCase));
-            if (objFolder != null) return objFolder;
-            string[] arrEntry = s_arrWellKnown.FirstOrDefault(e => string.Equals(e[0], p_strName, StringComparison.OrdinalIgnoreCase));
-            if (arrEntry == null) throw new ArgumentException("Unknown well-known folder " + p_strName);
-            MailFolder objParent = arrEntry[3] == null ? null : WellKnownFolder(arrEntry[3]);
-            objFolder = new MailFolder { Id = NewId(), ParentId = objParent == null ? null : objParent.Id, DisplayName = arrEntry[1], FolderClass = arrEntry[2], WellKnownName = arrEntry[0] };
-            Folders.Add(objFolder);
+            if (objFolder == null) throw new ArgumentException("Unknown well-known folder " + p_strName);
             return objFolder;
         }
 
