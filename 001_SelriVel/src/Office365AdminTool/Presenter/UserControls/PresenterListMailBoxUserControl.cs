@@ -224,6 +224,7 @@ namespace SelriVel.Office365AdminTool.Presenter.UserControls
             try
             {
                 //MAIL BOX INFORMATION.
+                this.CreateMailBoxInformaDataTable(ref this.m_objMailBoxInfoDataTable);
                 m_objMailresults = Common.Common.m_objModelForOffice365.GetAllMailBoxes();
 
                 if (m_objMailresults != null)

@@ -365,6 +365,9 @@ namespace SelriVel.Office365AdminTool.View.UserControls
                     // Save and Home stay disabled while the worker and the apply thread run. Every
                     // exit path below calls ButtonVisibility(true) to turn them back on.
                     ButtonVisibility(false);
+                    // Mono marshals a call by the thread that made the control's handle; the worker
+                    // shows these hidden pictures, so their handles are made here, on the UI thread.
+                    IntPtr l_hWait = PictureBoxFetchUsersPleaseWait.Handle, l_hApply = pictureBoxApplySignature.Handle;
                     // A new worker is made on each Save, so the handlers are attached to a fresh
                     // instance and never stack up on an old one.
                     this.m_objWorkerFroFetchingMailBoxes = new System.ComponentModel.BackgroundWorker();

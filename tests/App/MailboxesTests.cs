@@ -1,0 +1,125 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using SelriVel.Office365AdminTool.Common;
+using SelriVel.Office365AdminTool.View.UserControls;
+using Stubs.Office365;
+using Xunit;
+
+namespace Tests.App
+{
+    /// <summary>
+    /// The mailbox list (fetch, search, export) and the signature screen (current user, all
+    /// users), driven through the home screen against the tenant stand-in.
+    /// </summary>
+    public class MailboxesTests
+    {
+        [Fact]
+        public void Mailboxes_ListedWithSizeQuotaAndLogon_Searched_AndExported()
+        {
+            using (UiTest ui = UiTest.Open())
+            {
+                Assert.True(ui.SignIn());
+                OpenMailboxes(ui);
+                Assert.Equal(new[] { "Ada Admin", "John Smith", "Maria Garcia" }, Column(ui, 1));
+                Assert.Equal(new[] { "admin@contoso.onmicrosoft.com", "john.smith@contoso.onmicrosoft.com", "maria.garcia@contoso.onmicrosoft.com" }, Column(ui, 2));
+                Assert.All(Column(ui, 3), q => Assert.Matches(@"^\S.*/50 GB $", q));
+                Assert.Equal(new DateTime(2026, 11, 28, 14, 5, 0).ToString(), Column(ui, 4)[1]);
+
+                ui.Click("btnSearch");
+                Assert.Equal(COMMONMESSAGE.MESSAGE_SEARCH_STRING_NOT_PROVIDED, ui.Dialogs.Last());
+                ui.Find<TextBox>("txtSearch").Text = "jo";
+                ui.Click("btnSearch");
+                Assert.Equal(new[] { "John Smith" }, Column(ui, 1));
+                ui.Find<TextBox>("txtSearch").Text = "Smith";
+                ui.Click("btnSearch");
+                Assert.Equal(COMMONMESSAGE.MESSAGE_NO_SEARCH_RESULT_FOUND, ui.Dialogs.Last());
+
+                // A search narrows the rows shown; the export writes those.
+                ui.Click("btnShowAll");
+                ui.Find<TextBox>("txtSearch").Text = "Maria";
+                ui.Click("btnSearch");
+                ui.Files.Enqueue(ui.Folder);
+                ui.Click("btnExport");
+                Assert.StartsWith(COMMONMESSAGE.MESSAGE_CSV_CREATED_SUCCESSFULLY, ui.Dialogs.Last());
+                string strExport = Directory.GetFiles(ui.Folder, "*-MAIL_BOX.CSV").Single();
+                Assert.EndsWith(Path.GetFileName(strExport), ui.Dialogs.Last());
+                Assert.Equal(new[] { "Full Name,Email Address,User Quota", "Maria Garcia,maria.garcia@contoso.onmicrosoft.com," + Column(ui, 3)[0] },
+                    File.ReadAllLines(strExport));
+                ui.Click("btnShowAll");
+                Assert.Equal(3, Column(ui, 1).Length);
+
+                // Home and back fetches afresh: each mailbox once.
+                ui.Click("btnHome");
+                Assert.True(ui.Pump(() => ui.View<CMDLetsSupport>() != null));
+                OpenMailboxes(ui);
+                Assert.Equal(3, Column(ui, 1).Length);
+            }
+        }
+
+        [Fact]
+        public void Signature_ToCurrentUser_ToAllUsers_AndEmptyText()
+        {
+            using (UiTest ui = UiTest.Open())
+            {
+                Assert.True(ui.SignIn());
+                ui.Click("btnSignature");
+                Assert.True(ui.Pump(() => ui.View<AddSignature>() != null));
+                Control objText = ui.Find<Control>("SignatureRichTextBox");
+
+                objText.Text = "";
+                ui.Click("btnSave");
+                Assert.Equal(COMMONMESSAGE.MESSAGE_PROVIDE_SIGNATURE_ERROR, ui.Dialogs.Last());
+
+                objText.Text = "Kind regards {First Name} of {Department}";
+                ui.Find<RadioButton>("radioButtonApplyToAll").Checked = true;
+                Save(ui, COMMONMESSAGE.MESSAGE_SIGNATURE_APPLIED_SUCCESSFULLY);
+                Tenant objTenant = Tenant.Load(ui.TenantFile);
+                Assert.Contains("Kind regards Ada of IT", Signature(objTenant, "admin"));
+                Assert.Contains("Kind regards John of Sales", Signature(objTenant, "john.smith"));
+                Assert.Contains("Kind regards Maria of Finance", Signature(objTenant, "maria.garcia"));
+                Assert.All(objTenant.Mailboxes, m => Assert.Equal("True", m.OwaUserOptions["autoaddsignature"], StringComparer.OrdinalIgnoreCase));
+                // The editor shows the placeholders again.
+                Assert.Equal("Kind regards {First Name} of {Department}", objText.Text);
+
+                objText.Text = "Cheers, {Display Name}";
+                ui.Find<RadioButton>("radioButtonApplytoCurrent").Checked = true;
+                Save(ui, COMMONMESSAGE.MESSAGE_SIGNATURE_APPLIED_SUCCESSFULLY_TO_CURRENT);
+                objTenant = Tenant.Load(ui.TenantFile);
+                Assert.Contains("Cheers, Ada Admin", Signature(objTenant, "admin"));
+                Assert.Contains("Kind regards John of Sales", Signature(objTenant, "john.smith"));
+                Assert.Contains("Kind regards Maria of Finance", Signature(objTenant, "maria.garcia"));
+            }
+        }
+
+        /// <summary>Saves and waits for the apply thread's closing message.</summary>
+        private static void Save(UiTest ui, string p_strExpected)
+        {
+            int iDialogs = ui.Dialogs.Count;
+            ui.Click("btnSave");
+            Assert.True(ui.Pump(() => ui.Dialogs.Count > iDialogs && ui.Find<Control>("btnSave").Enabled, 60000), string.Join("|", ui.Dialogs));
+            Assert.Equal(p_strExpected, ui.Dialogs.Last());
+        }
+
+        private static string Signature(Tenant p_objTenant, string p_strMailbox)
+        {
+            string strHtml;
+            p_objTenant.FindMailbox(p_strMailbox).OwaUserOptions.TryGetValue("signaturehtml", out strHtml);
+            return strHtml ?? "";
+        }
+
+        /// <summary>The home screen fetches the mailboxes first; MainForm shows the list when they are in.</summary>
+        private static void OpenMailboxes(UiTest ui)
+        {
+            ui.Click("btnMailBoxes");
+            Assert.True(ui.Pump(() => ui.View<ListMailBoxUserControl>() != null, 60000));
+        }
+
+        private static string[] Column(UiTest ui, int p_iColumn)
+        {
+            DataGridView objGrid = ui.Find<DataGridView>("SearchUserdataGridView");
+            return objGrid.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[p_iColumn].Value)).ToArray();
+        }
+    }
+}
