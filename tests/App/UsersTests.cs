@@ -101,7 +101,10 @@ namespace Tests.App
                 Assert.Equal("Marketing", objTenant.FindUser("john.smith@contoso.onmicrosoft.com").Department);
                 Assert.Equal(3, objTenant.Users.Count);
 
-                // Back home, the screen adds new users again.
+                // Back home, the book is read afresh and the screen adds new users again.
+                ui.Click("btnHome");
+                OpenAddressBook(ui);
+                Assert.Equal(new[] { "IT", "Marketing", "Finance" }, Column(ui, 5));
                 ui.Click("btnHome");
                 ui.Click(BTN_ADD_USER);
                 Assert.True(ui.Pump(() => ui.View<AddNewUserToGDL>() != null));
