@@ -37,6 +37,8 @@ namespace SelriVel.Office365AdminTool.View.UserControls
                 InitializeComponent();
                 lblUserName.Text = Common.Common.SetString();
                 this.pnlGrid.Style.Border = DevComponents.DotNetBar.eBorderType.None;
+                // Subscribed before the presenter's handler, which has no value for the button column.
+                SearchUserdataGridView.CellValueNeeded += new DataGridViewCellValueEventHandler(SearchUserdataGridView_CellValueNeeded);
                 m_objPresenterGlobalAddressBook = new PresenterGlobalAddressBook(this);
                 m_objPresenterGlobalAddressBook.OnSuccessFetchMailBox += new PresenterGlobalAddressBook.dOnSuccessFetchingMailBox(m_objPresenterGlobalAddressBook_OnSuccessFetchMailBox);
                 m_objPresenterGlobalAddressBook.OnFetchGrid += new PresenterGlobalAddressBook.dOnFetchDataTableFromGrid(m_objPresenterGlobalAddressBook_OnFetchGrid);
@@ -133,6 +135,12 @@ namespace SelriVel.Office365AdminTool.View.UserControls
             {
                 Common.Common.m_objLogger.Error(CLASS_NAME + strMethodName + ex.Message + ex.StackTrace);
             }
+        }
+
+        void SearchUserdataGridView_CellValueNeeded(object sender, DataGridViewCellValueEventArgs e)
+        {
+            if (e.ColumnIndex == UPDATE_USER_COLUMN_INDEX)
+                e.Value = colUpdateUser.Image;
         }
 
         /// <summary>
