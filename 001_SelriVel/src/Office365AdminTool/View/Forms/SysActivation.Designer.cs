@@ -60,7 +60,7 @@ namespace SelriVel.Office365AdminTool.View.Forms
             // 
             this.PanelTop.Controls.Add(this.txtBoxDemoLicenseFilePath);
             this.PanelTop.Controls.Add(this.txtBoxPurchaseOrderID);
-            this.PanelTop.Controls.Add(this.rdBtnRegisterLic);
+            this.groupBox1.Controls.Add(this.rdBtnRegisterLic);
             this.PanelTop.Controls.Add(this.TxtBoxPurchaseEmailID);
             this.PanelTop.Controls.Add(this.groupBox1);
             this.PanelTop.Location = new System.Drawing.Point(0, 0);

@@ -36,7 +36,7 @@ namespace SelriVel.Office365AdminTool.View.UserControls
             this.btnAddUser = new DevComponents.DotNetBar.ButtonX();
             this.btnMailBoxes = new DevComponents.DotNetBar.ButtonX();
             this.btnSignature = new DevComponents.DotNetBar.ButtonX();
-            this.btnAddressBook = new DevComponents.DotNetBar.ButtonX();
+            this.btnGlobalAddressBook = new DevComponents.DotNetBar.ButtonX();
             this.btnDisclaimer = new DevComponents.DotNetBar.ButtonX();
             this.btnExternalContact = new DevComponents.DotNetBar.ButtonX();
             this.progressBarFetch = new System.Windows.Forms.ProgressBar();
@@ -113,7 +113,7 @@ namespace SelriVel.Office365AdminTool.View.UserControls
             this.pnlFeatures.Controls.Add(this.btnAddUser);
             this.pnlFeatures.Controls.Add(this.btnMailBoxes);
             this.pnlFeatures.Controls.Add(this.btnSignature);
-            this.pnlFeatures.Controls.Add(this.btnAddressBook);
+            this.pnlFeatures.Controls.Add(this.btnGlobalAddressBook);
             this.pnlFeatures.Controls.Add(this.btnDisclaimer);
             this.pnlFeatures.Controls.Add(this.btnExternalContact);
             this.pnlFeatures.Controls.Add(this.progressBarFetch);
@@ -176,21 +176,21 @@ namespace SelriVel.Office365AdminTool.View.UserControls
             this.btnSignature.TextAlign = System.Drawing.ContentAlignment.BottomCenter;
             this.btnSignature.Click += new System.EventHandler(this.btnSignature_Click);
             // 
-            // btnAddressBook
+            // btnGlobalAddressBook
             // 
-            this.btnAddressBook.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
-            this.btnAddressBook.ColorTable = DevComponents.DotNetBar.eButtonColor.Flat;
-            this.btnAddressBook.Font = new System.Drawing.Font("Calibri", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.btnAddressBook.Image = global::SelriVel.Office365AdminTool.Properties.Resources.m_address_list;
-            this.btnAddressBook.ImageAlign = System.Drawing.ContentAlignment.TopCenter;
-            this.btnAddressBook.Location = new System.Drawing.Point(60, 210);
-            this.btnAddressBook.Name = "btnAddressBook";
-            this.btnAddressBook.Size = new System.Drawing.Size(230, 140);
-            this.btnAddressBook.Style = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
-            this.btnAddressBook.TabIndex = 3;
-            this.btnAddressBook.Text = "Address Book";
-            this.btnAddressBook.TextAlign = System.Drawing.ContentAlignment.BottomCenter;
-            this.btnAddressBook.Click += new System.EventHandler(this.btnAddressBook_Click);
+            this.btnGlobalAddressBook.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
+            this.btnGlobalAddressBook.ColorTable = DevComponents.DotNetBar.eButtonColor.Flat;
+            this.btnGlobalAddressBook.Font = new System.Drawing.Font("Calibri", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnGlobalAddressBook.Image = global::SelriVel.Office365AdminTool.Properties.Resources.m_address_list;
+            this.btnGlobalAddressBook.ImageAlign = System.Drawing.ContentAlignment.TopCenter;
+            this.btnGlobalAddressBook.Location = new System.Drawing.Point(60, 210);
+            this.btnGlobalAddressBook.Name = "btnGlobalAddressBook";
+            this.btnGlobalAddressBook.Size = new System.Drawing.Size(230, 140);
+            this.btnGlobalAddressBook.Style = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
+            this.btnGlobalAddressBook.TabIndex = 3;
+            this.btnGlobalAddressBook.Text = "Address Book";
+            this.btnGlobalAddressBook.TextAlign = System.Drawing.ContentAlignment.BottomCenter;
+            this.btnGlobalAddressBook.Click += new System.EventHandler(this.btnGlobalAddressBook_Click);
             // 
             // btnDisclaimer
             // 
@@ -294,7 +294,7 @@ namespace SelriVel.Office365AdminTool.View.UserControls
         private DevComponents.DotNetBar.ButtonX btnAddUser;
         private DevComponents.DotNetBar.ButtonX btnMailBoxes;
         private DevComponents.DotNetBar.ButtonX btnSignature;
-        private DevComponents.DotNetBar.ButtonX btnAddressBook;
+        private DevComponents.DotNetBar.ButtonX btnGlobalAddressBook;
         private DevComponents.DotNetBar.ButtonX btnDisclaimer;
         private DevComponents.DotNetBar.ButtonX btnExternalContact;
         private System.Windows.Forms.ProgressBar progressBarFetch;

@@ -110,9 +110,9 @@ namespace SelriVel.Office365AdminTool.View.UserControls
         {
             ShowView(VIEW_TYPE_NAME.AddSignature);
         }
-        void btnAddressBook_Click(object sender, EventArgs e)
+        void btnGlobalAddressBook_Click(object sender, EventArgs e)
         {
-            String strMethodName = "btnAddressBook_Click";
+            String strMethodName = "btnGlobalAddressBook_Click";
             try
             {
                 if (BOOL_GLOBAL_EVENTS_IN_PROGRESS)

@@ -1,0 +1,117 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using SelriVel.Office365AdminTool.Common;
+using SelriVel.Office365AdminTool.View.Forms;
+using SelriVel.Office365AdminTool.View.UserControls;
+using Xunit;
+
+namespace Tests.App
+{
+    /// <summary>
+    /// Start, licence activation, sign-in, home screen and close, through MainForm.
+    /// </summary>
+    public class StartTests
+    {
+        [Fact]
+        public void Start_ShowsActivation_RegisteringALicenceFileUnlocks_AndOpensTheSignInScreen()
+        {
+            using (UiTest ui = UiTest.Open())
+            {
+                Assert.Single(ui.Forms.OfType<SysActivation>());
+                Assert.Contains(COMMONMESSAGE.UTIL_MSG_LICENSE_REGISTERED_SUCCESSFULLY, ui.Dialogs);
+                Assert.True(File.Exists(Path.Combine(ui.ProgramFolder, "Office365AdminTool.Lic")));
+                Assert.EndsWith("-Full Version", ui.Form.Text);
+                Assert.Equal("SUPPORT", ui.Find<Button>("btnSettings").Text);
+                Assert.NotNull(ui.View<SignInCredential>());
+            }
+        }
+
+        [Fact]
+        public void Activation_EmptyFieldsAndUnreachableMailServerAlert_CancelAsksAndCloses()
+        {
+            bool bEmailFieldsOpen = false;
+            Action<UiTest, Form> objActivate = (ui, f) =>
+            {
+                ui.Click(f, "btnActivate");
+                ui.Find<RadioButton>(f, "rbtGetLicensFile").Checked = true;
+                bEmailFieldsOpen = ui.Find<TextBox>(f, "TxtBoxPurchaseEmailID").Enabled && !ui.Find<Button>(f, "BtnBrowse").Enabled;
+                ui.Click(f, "btnActivate");
+                ui.Find<TextBox>(f, "txtBoxPurchaseOrderID").Text = "PO-1";
+                ui.Find<TextBox>(f, "TxtBoxPurchaseEmailID").Text = "buyer@example.com";
+                ui.Click(f, "btnActivate");
+                ui.Answers.Enqueue(DialogResult.No);
+                ui.Click(f, "btnCancel");
+                ui.Answers.Enqueue(DialogResult.Yes);
+                ui.Click(f, "btnCancel");
+            };
+            // A demo licence beside the program is what the request mail carries.
+            string strDemo = Path.Combine(Path.GetDirectoryName(typeof(MainForm).Assembly.Location), "Demo.Lic");
+            File.WriteAllText(strDemo, "demo");
+            try
+            {
+                using (UiTest ui = UiTest.Open(objActivate))
+                {
+                    Assert.Equal(new[] {
+                        COMMONMESSAGE.UTIL_MSG_SELECT_LICENSE_FILE, COMMONMESSAGE.UTIL_MSG_SELECT_LICENSE_FILE,
+                        COMMONMESSAGE.UTIL_MSG_ENTER_ALL_DETAILS, COMMONMESSAGE.UTIL_MSG_ENTER_ALL_DETAILS,
+                        COMMONMESSAGE.UTIL_MSG_UNABLE_TO_SEND_DEMO_LICENSE_FILE,
+                        COMMONMESSAGE.MESSAGE_MAIN_FORM_CLOSE, COMMONMESSAGE.MESSAGE_MAIN_FORM_CLOSE }, ui.Dialogs);
+                    Assert.True(bEmailFieldsOpen);
+                    Assert.True(ui.Form.IsDisposed);
+                }
+            }
+            finally
+            {
+                File.Delete(strDemo);
+            }
+        }
+
+        [Fact]
+        public void SignIn_RefusesBadDomainAndWrongPassword_ThenShowsHome_AndRemembersTheName()
+        {
+            using (UiTest ui = UiTest.Open())
+            {
+                Assert.False(ui.SignIn("admin@contoso.com", UiTest.ADMIN_PASSWORD));
+                Assert.Contains(".onmicrosoft.com", ui.Dialogs.Last());
+                Assert.False(ui.SignIn(UiTest.ADMIN, "wrong"));
+                Assert.NotEmpty(ui.Dialogs.Last());
+                Assert.NotNull(ui.View<SignInCredential>());
+                int iDialogs = ui.Dialogs.Count;
+
+                Assert.True(ui.SignIn());
+                Assert.Equal(iDialogs, ui.Dialogs.Count);
+                string strHeader = ui.Find<Label>(ui.View<CMDLetsSupport>(), "lblUserName").Text;
+                Assert.Contains("Ada", strHeader);
+                Assert.Contains("Admin", strHeader);
+
+                // Every screen's Home button returns to the home screen.
+                ui.Click("btnSignature");
+                Assert.NotNull(ui.View<AddSignature>());
+                ui.Click("btnHome");
+                Assert.NotNull(ui.View<CMDLetsSupport>());
+
+                // The name is kept encrypted in save.dat and read back by the next sign-in screen.
+                Assert.DoesNotContain("admin", File.ReadAllText(Path.Combine(ui.Folder, "save.dat")));
+                using (SignInCredential objNext = new SignInCredential())
+                    Assert.Equal(UiTest.ADMIN, objNext.GetValueEnterFromUserName());
+            }
+        }
+
+        [Fact]
+        public void Close_AsksFirst_NoKeepsTheWindow_YesCloses()
+        {
+            using (UiTest ui = UiTest.Open())
+            {
+                ui.Answers.Enqueue(DialogResult.No);
+                ui.Form.Close();
+                Assert.False(ui.Form.IsDisposed);
+                Assert.Equal(COMMONMESSAGE.MESSAGE_MAIN_FORM_CLOSE, ui.Dialogs.Last());
+                ui.Answers.Enqueue(DialogResult.Yes);
+                ui.Form.Close();
+                Assert.True(ui.Pump(() => ui.Form.IsDisposed, 5000));
+            }
+        }
+    }
+}
