@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.Collections.ObjectModel;
 using System.Data;
 using SelriVel.Office365AdminTool.Common;
-using SelriVel.Office365AdminTool.Model.Utility;
 using MarkupConverter;
 using System.Collections;
 using log4net;
@@ -178,6 +177,7 @@ namespace SelriVel.Office365AdminTool.Presenter.UserControls
                     try
                     {
                         DataRow dataRow = null;
+                        m_objMailBoxInfoDataTable.Rows.Clear();
 
                         m_objMailresults = Common.Common.m_objModelForOffice365.GetAllUsersInfo();
 
