@@ -273,6 +273,7 @@ namespace SelriVel.Office365AdminTool.View.UserControls
             // 
             // 
             // 
+            this.lblContactName.BackColor = System.Drawing.Color.Transparent;
             this.lblContactName.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
             this.lblContactName.Font = new System.Drawing.Font("Calibri", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.lblContactName.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(128)))), ((int)(((byte)(0)))));
@@ -296,6 +297,7 @@ namespace SelriVel.Office365AdminTool.View.UserControls
             // 
             // 
             // 
+            this.lblExternalEmail.BackColor = System.Drawing.Color.Transparent;
             this.lblExternalEmail.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
             this.lblExternalEmail.Font = new System.Drawing.Font("Calibri", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.lblExternalEmail.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(128)))), ((int)(((byte)(0)))));
@@ -319,6 +321,7 @@ namespace SelriVel.Office365AdminTool.View.UserControls
             // 
             // 
             // 
+            this.lblAlias.BackColor = System.Drawing.Color.Transparent;
             this.lblAlias.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
             this.lblAlias.Font = new System.Drawing.Font("Calibri", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.lblAlias.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(128)))), ((int)(((byte)(0)))));
