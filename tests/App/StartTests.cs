@@ -100,6 +100,31 @@ namespace Tests.App
         }
 
         [Fact]
+        public void SupportButton_OpensTheSupportLinkInTheBrowser()
+        {
+            string strPath = Environment.GetEnvironmentVariable("PATH");
+            string strBrowser = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "..", "stubs", "IExplore"));
+            using (UiTest ui = UiTest.Open())
+            {
+                string strLog = Path.Combine(ui.Folder, "IExplore.log");
+                Environment.SetEnvironmentVariable("PATH", strBrowser + Path.PathSeparator + strPath);
+                Environment.SetEnvironmentVariable("IEXPLORE_LOG", strLog);
+                try
+                {
+                    ui.Click("btnSettings");
+                    Assert.True(ui.Pump(() => File.Exists(strLog) && File.ReadAllText(strLog).Length > 0, 10000));
+                    Assert.Equal("https://example.com/office365-admin-manager/support", File.ReadAllText(strLog).Trim());
+                    Assert.EndsWith("-Full Version", ui.Form.Text);
+                }
+                finally
+                {
+                    Environment.SetEnvironmentVariable("PATH", strPath);
+                    Environment.SetEnvironmentVariable("IEXPLORE_LOG", null);
+                }
+            }
+        }
+
+        [Fact]
         public void Close_AsksFirst_NoKeepsTheWindow_YesCloses()
         {
             using (UiTest ui = UiTest.Open())
