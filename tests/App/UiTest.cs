@@ -65,6 +65,7 @@ namespace Tests.App
             SelriVel.Office365AdminTool.Common.Common.LOGGED_USER_FIRST_NAME = "";
             SelriVel.Office365AdminTool.Common.Common.LOGGED_USER_LAST_NAME = "";
             SelriVel.Office365AdminTool.Common.Common.LOGGED_USER_DISPLAY_NAME = "";
+            KeepFileDialogFolder();
             m_objTimer.Interval = 50;
             m_objTimer.Tick += (s, e) => AnswerDialogs();
             m_objTimer.Start();
@@ -255,6 +256,18 @@ namespace Tests.App
             p_objBox.DialogResult = enAnswer;
         }
 
+        /// <summary>
+        /// Mono's file dialog opens in the last folder it used (kept in ~/.mono/mwf_config) and hangs
+        /// when that folder is gone, as these temp folders are after a test: point it at the temp root.
+        /// </summary>
+        private static void KeepFileDialogFolder()
+        {
+            Type objConfig = typeof(Form).Assembly.GetType("System.Windows.Forms.MWFConfig");
+            if (objConfig != null)
+                objConfig.GetMethod("SetValue", BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static)
+                    .Invoke(null, new object[] { "FileDialog", "LastFolder", Path.GetTempPath() });
+        }
+
         private string[] Licences()
         {
             return Directory.GetFiles(ProgramFolder, "*.lic").Concat(Directory.GetFiles(ProgramFolder, "*.Lic")).Distinct().ToArray();
@@ -279,6 +292,7 @@ namespace Tests.App
             }
             finally
             {
+                KeepFileDialogFolder();
                 m_objTimer.Stop();
                 m_objTimer.Dispose();
                 Environment.CurrentDirectory = m_strOldDirectory;
