@@ -62,10 +62,6 @@ namespace Tests.App
             File.WriteAllText(LicenceFile, "licence for tests");
             m_arrOldLicences = Licences();
             Environment.CurrentDirectory = Folder;
-            // Mono's file dialog hangs opening the folder it remembers when that folder is gone (an
-            // earlier test's), so it is pointed at this one.
-            Type objConfig = typeof(Form).Assembly.GetType("System.Windows.Forms.MWFConfig");
-            if (objConfig != null) objConfig.GetMethod("SetValue", BindingFlags.Public | BindingFlags.Static).Invoke(null, new object[] { "FileDialog", "LastFolder", Folder });
             SelriVel.Office365AdminTool.Common.Common.LOGGED_USER_FIRST_NAME = "";
             SelriVel.Office365AdminTool.Common.Common.LOGGED_USER_LAST_NAME = "";
             SelriVel.Office365AdminTool.Common.Common.LOGGED_USER_DISPLAY_NAME = "";
