@@ -93,6 +93,22 @@ namespace Tests.App
             }
         }
 
+        [Fact]
+        public void Mailboxes_AFailedFetchShowsTheErrorAndReleasesTheHomeScreen()
+        {
+            using (UiTest ui = UiTest.Open())
+            {
+                Assert.True(ui.SignIn());
+                // The remote session is gone, so Get-Mailbox cannot run.
+                Common.m_objModelForOffice365.CloseRunSpace();
+                ui.Click("btnMailBoxes");
+                Assert.True(ui.Pump(() => ui.Dialogs.Contains(COMMONMESSAGE.MESSAGE_MAILBOX_FETCH_ERROR), 60000));
+                CMDLetsSupport objHome = ui.View<CMDLetsSupport>();
+                Assert.False(objHome.BOOL_GLOBAL_EVENTS_IN_PROGRESS);
+                Assert.False(objHome.Controls.Find("progressBarFetch", true)[0].Visible);
+            }
+        }
+
         /// <summary>Saves and waits for the apply thread's closing message.</summary>
         private static void Save(UiTest ui, string p_strExpected)
         {

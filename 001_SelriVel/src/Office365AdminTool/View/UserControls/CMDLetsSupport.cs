@@ -64,7 +64,10 @@ namespace SelriVel.Office365AdminTool.View.UserControls
             {
                 objView = Common.Common.COMMON_VIEW_MGR_OBJ.CreateView(p_enumViewType);
                 if (p_enumViewType == VIEW_TYPE_NAME.ListMailBoxUserControl)
+                {
                     ((ListMailBoxUserControl)objView).OnFailToFetchMailBox += new ListMailBoxUserControl.dOnFailToFetchMailBox(objListMailBox_OnFailToFetchMailBox);
+                    ((ListMailBoxUserControl)objView).OnProgressChanged += new ListMailBoxUserControl.dOnProgressChanged(objListMailBox_OnProgressChanged);
+                }
             }
             return objView;
         }
@@ -76,12 +79,34 @@ namespace SelriVel.Office365AdminTool.View.UserControls
             Common.Common.COMMON_VIEW_MGR_OBJ.NavigateTo(VIEW_TYPE_NAME.MainForm, p_enumViewType);
         }
         /// <summary>
-        /// A failed mailbox fetch (raised on the worker) releases the buttons again.
+        /// Raised on the worker: true once the mailbox list is known, false when it could not be
+        /// read, which shows the error on the screen's thread and releases the buttons again.
         /// </summary>
         void objListMailBox_OnFailToFetchMailBox(bool f_success)
         {
+            if (f_success)
+                return;
+            if (InvokeRequired)
+            {
+                BeginInvoke(new ListMailBoxUserControl.dOnFailToFetchMailBox(objListMailBox_OnFailToFetchMailBox), new Object[] { f_success });
+                return;
+            }
             SetProgressBarVisibility(false);
             BOOL_GLOBAL_EVENTS_IN_PROGRESS = false;
+            DevComponents.DotNetBar.MessageBoxEx.Show(COMMONMESSAGE.MESSAGE_MAILBOX_FETCH_ERROR, COMMONMESSAGE.MESSAGE_CAPTION, MessageBoxButtons.OK, MessageBoxIcon.Error);
+        }
+        /// <summary>
+        /// Moves the bar with the share of mailboxes read (raised on the worker).
+        /// </summary>
+        void objListMailBox_OnProgressChanged(int f_Value)
+        {
+            if (progressBarFetch.InvokeRequired)
+            {
+                progressBarFetch.BeginInvoke(new ListMailBoxUserControl.dOnProgressChanged(objListMailBox_OnProgressChanged), new Object[] { f_Value });
+                return;
+            }
+            progressBarFetch.Style = ProgressBarStyle.Continuous;
+            progressBarFetch.Value = f_Value;
         }
         #endregion
         #region Routed Events
