@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using SelriVel.Office365AdminTool.Common;
 using SelriVel.Office365AdminTool.View.Forms;
@@ -100,7 +101,7 @@ namespace Tests.App
         }
 
         [Fact]
-        public void SupportButton_OpensTheSupportLinkInTheBrowser()
+        public void SupportAndBuyButtons_OpenTheirLinksInTheBrowser_BuyThenOffersActivation()
         {
             string strPath = Environment.GetEnvironmentVariable("PATH");
             string strBrowser = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "..", "stubs", "IExplore"));
@@ -115,12 +116,32 @@ namespace Tests.App
                     Assert.True(ui.Pump(() => File.Exists(strLog) && File.ReadAllText(strLog).Length > 0, 10000));
                     Assert.Equal("https://example.com/office365-admin-manager/support", File.ReadAllText(strLog).Trim());
                     Assert.EndsWith("-Full Version", ui.Form.Text);
+
+                    // BUY, as a run that was not activated shows it: the buy link, then activation.
+                    ui.Form.Controls.OfType<DevComponents.DotNetBar.Metro.MetroShell>().Single().SettingsButtonText = "BUY";
+                    ui.Click("btnSettings");
+                    Assert.True(ui.Pump(() => File.ReadAllLines(strLog).Length == 2, 10000));
+                    Assert.Equal("https://example.com/office365-admin-manager/buy", File.ReadAllLines(strLog)[1]);
+                    Assert.Equal(2, ui.Forms.OfType<SysActivation>().Count());
+                    Assert.Equal("SUPPORT", ui.Find<Button>("btnSettings").Text);
                 }
                 finally
                 {
                     Environment.SetEnvironmentVariable("PATH", strPath);
                     Environment.SetEnvironmentVariable("IEXPLORE_LOG", null);
                 }
+            }
+        }
+
+        [Fact]
+        public void SecondCopy_IsRefusedWithAMessage()
+        {
+            using (UiTest ui = UiTest.Open())
+            using (Mutex objFirstCopy = new Mutex(true, "Office 365 Admin Manager"))
+            {
+                typeof(MainForm).Assembly.EntryPoint.Invoke(null, null);
+                Assert.Equal(COMMONMESSAGE.MESSAGE_ALREADY_RUNNING, ui.Dialogs.Last());
+                Assert.Single(Application.OpenForms.OfType<MainForm>());
             }
         }
 
