@@ -25,11 +25,7 @@ namespace Tests.App
         public PowerShellLayerTests()
         {
             Directory.CreateDirectory(m_strFolder);
-            string strSeed = new[] { "tenant.json", Path.Combine("Office365", "tenant.json") }
-                .Select(p => Path.Combine(AppDomain.CurrentDomain.BaseDirectory, p)).First(File.Exists);
-            m_strTenantFile = Path.Combine(m_strFolder, "tenant.json");
-            File.Copy(strSeed, m_strTenantFile);
-            Tenant.Current = Tenant.Load(m_strTenantFile);
+            m_strTenantFile = TestTenant.UseCopy(m_strFolder);
         }
 
         public void Dispose()

@@ -53,11 +53,7 @@ namespace Tests.App
         {
             Folder = Path.Combine(Path.GetTempPath(), "o365ui-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(Folder);
-            string strSeed = new[] { "tenant.json", Path.Combine("Office365", "tenant.json") }
-                .Select(p => Path.Combine(AppDomain.CurrentDomain.BaseDirectory, p)).First(File.Exists);
-            TenantFile = Path.Combine(Folder, "tenant.json");
-            File.Copy(strSeed, TenantFile);
-            Tenant.Current = Tenant.Load(TenantFile);
+            TenantFile = TestTenant.UseCopy(Folder);
             LicenceFile = Path.Combine(Folder, "Office365AdminTool.lic");
             File.WriteAllText(LicenceFile, "licence for tests");
             m_arrOldLicences = Licences();

@@ -26,9 +26,7 @@ namespace Tests.Writer
         {
             m_strTemp = Path.Combine(Path.GetTempPath(), "WriterTests-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(m_strTemp);
-            m_strTenant = Path.Combine(m_strTemp, "tenant.json");
-            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Office365", "tenant.json"), m_strTenant);
-            Tenant.Current = Tenant.Load(m_strTenant);
+            m_strTenant = TestTenant.UseCopy(m_strTemp);
             m_objService = m_objEngine.Authenticate("", ADMIN, "Adm1n!Pass", Office365Engine.ExchangeServerVersion.EXCHANGE2010);
         }
 
