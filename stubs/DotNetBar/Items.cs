@@ -26,7 +26,6 @@ namespace DevComponents.DotNetBar
     /// <summary>Application-wide style settings; kept only.</summary>
     public class StyleManager : Component
     {
-        public StyleManager() { }
         public StyleManager(IContainer p_objContainer) { p_objContainer?.Add(this); }
         public Color ManagerColorTint { get; set; }
         public eStyle ManagerStyle { get; set; }

@@ -11,7 +11,7 @@ namespace Redemption
     public enum rdoSaveAsType { olRFC822 = 1024 }
     public enum rdoBusyStatus { olFree = 0, olTentative = 1, olBusy = 2, olOutOfOffice = 3 }
     public enum rdoRecurrenceType { olRecursDaily = 0, olRecursWeekly = 1, olRecursMonthly = 2, olRecursMonthNth = 3, olRecursYearly = 5, olRecursYearNth = 6 }
-    public enum RDOBodyFormatEnum { olFormatUnspecified = 0, olFormatPlain = 1, olFormatHTML = 2, olFormatRichText = 3 }
+    public enum RDOBodyFormatEnum { olFormatHTML = 2 }
 
     public class RDOAttachment
     {
@@ -47,11 +47,8 @@ namespace Redemption
         public string EntryID { get; set; }
         public string Subject { get; set; }
         public string Body { get; set; }
-        public string HTMLBody { get; set; }
-        public string SenderName { get; set; }
         public string SenderEmailAddress { get; set; }
         public string To { get; set; }
-        public string CC { get; set; }
         public bool UnRead { get; set; }
         public DateTime SentOn { get; set; }
         public DateTime ReceivedTime { get; set; }
@@ -67,12 +64,11 @@ namespace Redemption
         public void SaveAs(string Path, rdoSaveAsType Type)
         {
             MimeMessage objMessage = new MimeMessage();
-            if (!string.IsNullOrEmpty(SenderEmailAddress)) objMessage.From.Add(new MailboxAddress(SenderName, SenderEmailAddress));
+            if (!string.IsNullOrEmpty(SenderEmailAddress)) objMessage.From.Add(new MailboxAddress("", SenderEmailAddress));
             if (!string.IsNullOrEmpty(To)) objMessage.To.AddRange(InternetAddressList.Parse(To.Replace(';', ',')));
-            if (!string.IsNullOrEmpty(CC)) objMessage.Cc.AddRange(InternetAddressList.Parse(CC.Replace(';', ',')));
             objMessage.Subject = Subject ?? "";
             if (SentOn != DateTime.MinValue) objMessage.Date = new DateTimeOffset(SentOn);
-            BodyBuilder objBuilder = new BodyBuilder { TextBody = Body, HtmlBody = HTMLBody };
+            BodyBuilder objBuilder = new BodyBuilder { TextBody = Body };
             foreach (RDOAttachment objAttachment in Attachments)
                 objBuilder.Attachments.Add(objAttachment.FileName, objAttachment.m_arrContent);
             objMessage.Body = objBuilder.ToMessageBody();
