@@ -20,7 +20,7 @@ namespace Microsoft.Exchange.WebServices.Data
 
     public enum ExchangeVersion { Exchange2007_SP1, Exchange2010, Exchange2010_SP1 }
 
-    public enum ConnectingIdType { SmtpAddress, PrincipalName }
+    public enum ConnectingIdType { SmtpAddress }
 
     public delegate bool AutodiscoverRedirectionUrlValidationCallback(string redirectionUrl);
 
@@ -38,9 +38,8 @@ namespace Microsoft.Exchange.WebServices.Data
 
     public class ImpersonatedUserId
     {
-        public ConnectingIdType IdType { get; set; }
         public string Id { get; set; }
-        public ImpersonatedUserId(ConnectingIdType idType, string id) { IdType = idType; Id = id; }
+        public ImpersonatedUserId(ConnectingIdType idType, string id) { Id = id; }
     }
 
     public class ExchangeService
@@ -48,7 +47,6 @@ namespace Microsoft.Exchange.WebServices.Data
         internal const string REDIRECT_URL = "https://autodiscover-s.outlook.com/autodiscover/autodiscover.xml";
         internal const string EWS_URL = "https://outlook.office365.com/EWS/Exchange.asmx";
 
-        public ExchangeVersion RequestedServerVersion { get; private set; }
         public WebCredentials Credentials { get; set; }
         public Uri Url { get; set; }
         public int Timeout { get; set; }
@@ -56,7 +54,6 @@ namespace Microsoft.Exchange.WebServices.Data
 
         public ExchangeService(ExchangeVersion requestedServerVersion)
         {
-            RequestedServerVersion = requestedServerVersion;
             Timeout = 100000;
         }
 

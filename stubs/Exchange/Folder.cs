@@ -6,7 +6,7 @@ using Stubs.Office365;
 
 namespace Microsoft.Exchange.WebServices.Data
 {
-    public enum WellKnownFolderName { Root, MsgFolderRoot, Inbox, Drafts, SentItems, DeletedItems, Calendar, Contacts, Tasks }
+    public enum WellKnownFolderName { Root, MsgFolderRoot, Contacts }
 
     public class FolderId
     {
@@ -84,7 +84,7 @@ namespace Microsoft.Exchange.WebServices.Data
         }
     }
 
-    public enum LogicalOperator { And, Or }
+    public enum LogicalOperator { Or }
 
     /// <summary>A property that filters compare; Name is its key in the stored item or folder.</summary>
     public class PropertyDefinition

@@ -13,14 +13,14 @@ using Stubs.Office365;
 namespace Microsoft.Exchange.WebServices.Data
 {
     public enum Importance { Low, Normal, High }
-    public enum Sensitivity { Normal, Personal, Private, Confidential }
+    public enum Sensitivity { Normal, Private }
     public enum BodyType { HTML, Text }
-    public enum ConflictResolutionMode { NeverOverwrite, AutoResolve, AlwaysOverwrite }
-    public enum MapiPropertyType { Integer, SystemTime, String, Boolean }
-    public enum LegacyFreeBusyStatus { Free, Tentative, Busy, OOF, NoData }
+    public enum ConflictResolutionMode { AutoResolve }
+    public enum MapiPropertyType { Integer, SystemTime }
+    public enum LegacyFreeBusyStatus { Free, Tentative, Busy, OOF }
     public enum TaskStatus { NotStarted, InProgress, Completed, WaitingOnOthers, Deferred }
-    public enum MailboxType { OneOff, Mailbox, Contact }
-    public enum FileAsMapping { None, SurnameCommaGivenName, GivenNameSpaceSurname }
+    public enum MailboxType { OneOff }
+    public enum FileAsMapping { None, SurnameCommaGivenName }
     public enum PhoneNumberKey { AssistantPhone, BusinessFax, BusinessPhone, BusinessPhone2, Callback, CarPhone, CompanyMainPhone, HomeFax, HomePhone, HomePhone2, Isdn, MobilePhone, OtherFax, OtherTelephone, Pager, PrimaryPhone, RadioPhone, Telex, TtyTddPhone }
     public enum ImAddressKey { ImAddress1, ImAddress2, ImAddress3 }
     public enum EmailAddressKey { EmailAddress1, EmailAddress2, EmailAddress3 }
@@ -68,8 +68,7 @@ namespace Microsoft.Exchange.WebServices.Data
     public class ExtendedPropertyDefinition
     {
         public int Tag { get; private set; }
-        public MapiPropertyType MapiType { get; private set; }
-        public ExtendedPropertyDefinition(int tag, MapiPropertyType mapiType) { Tag = tag; MapiType = mapiType; }
+        public ExtendedPropertyDefinition(int tag, MapiPropertyType mapiType) { Tag = tag; }
     }
 
     public class FileAttachment

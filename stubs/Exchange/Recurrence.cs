@@ -6,7 +6,7 @@ using System.Linq;
 
 namespace Microsoft.Exchange.WebServices.Data
 {
-    public enum DayOfTheWeek { Sunday, Monday, Tuesday, Wednesday, Thursday, Friday, Saturday, Day, Weekday, WeekendDay }
+    public enum DayOfTheWeek { Sunday, Monday, Tuesday, Wednesday, Thursday, Friday, Saturday }
     public enum DayOfTheWeekIndex { First, Second, Third, Fourth, Last }
     public enum Month { January = 1, February, March, April, May, June, July, August, September, October, November, December }
 
@@ -42,8 +42,6 @@ namespace Microsoft.Exchange.WebServices.Data
                 m_dtEndDate = null;
             }
         }
-
-        public bool HasEnd { get { return m_dtEndDate.HasValue || m_intNumberOfOccurrences.HasValue; } }
 
         public void NeverEnds()
         {

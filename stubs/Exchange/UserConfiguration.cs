@@ -8,7 +8,7 @@ using Stubs.Office365;
 namespace Microsoft.Exchange.WebServices.Data
 {
     [Flags]
-    public enum UserConfigurationProperties { Id = 1, Dictionary = 2, XmlData = 4, BinaryData = 8, All = 15 }
+    public enum UserConfigurationProperties { Dictionary = 2 }
 
     public class UserConfigurationDictionary
     {
@@ -34,13 +34,11 @@ namespace Microsoft.Exchange.WebServices.Data
 
         private readonly ExchangeService m_objService;
 
-        public string Name { get; private set; }
         public UserConfigurationDictionary Dictionary { get; private set; }
 
-        private UserConfiguration(ExchangeService p_objService, string p_strName)
+        private UserConfiguration(ExchangeService p_objService)
         {
             m_objService = p_objService;
-            Name = p_strName;
             Dictionary = new UserConfigurationDictionary();
         }
 
@@ -52,7 +50,7 @@ namespace Microsoft.Exchange.WebServices.Data
                 Mailbox objMailbox = service.Mailbox();
                 if (name != OWA_USER_OPTIONS || parentFolderName != WellKnownFolderName.Root)
                     throw new ServiceResponseException("The specified object was not found in the store.");
-                UserConfiguration objConfiguration = new UserConfiguration(service, name);
+                UserConfiguration objConfiguration = new UserConfiguration(service);
                 if ((properties & UserConfigurationProperties.Dictionary) != 0)
                     foreach (KeyValuePair<string, string> objOption in objMailbox.OwaUserOptions)
                         objConfiguration.Dictionary.Add(objOption.Key, objOption.Value);
