@@ -49,10 +49,6 @@ namespace DevComponents.DotNetBar.Metro.ColorTables
     {
         public MetroColorGeneratorParameters(Color p_objCanvasColor, Color p_objBaseColor)
         {
-            CanvasColor = p_objCanvasColor;
-            BaseColor = p_objBaseColor;
         }
-        public Color CanvasColor { get; set; }
-        public Color BaseColor { get; set; }
     }
 }

@@ -10,8 +10,7 @@ namespace System.Management.Automation.Runspaces
     public enum AuthenticationMechanism
     {
         Default = 0,
-        Basic = 1,
-        Negotiate = 2
+        Basic = 1
     }
 
     /// <summary>What a local runspace starts with: the core commands, plus the modules imported.</summary>
@@ -38,7 +37,6 @@ namespace System.Management.Automation.Runspaces
         public WSManConnectionInfo(Uri uri, string shellUri, PSCredential credential)
         {
             ConnectionUri = uri;
-            ShellUri = shellUri;
             Credential = credential;
             AuthenticationMechanism = AuthenticationMechanism.Default;
             MaximumConnectionRedirectionCount = 5;
@@ -46,7 +44,6 @@ namespace System.Management.Automation.Runspaces
         }
 
         public Uri ConnectionUri { get; private set; }
-        public string ShellUri { get; private set; }
         public PSCredential Credential { get; private set; }
         public AuthenticationMechanism AuthenticationMechanism { get; set; }
         public int MaximumConnectionRedirectionCount { get; set; }
