@@ -100,26 +100,34 @@ namespace Tests.App
         }
 
         [Fact]
-        public void SupportButton_OpensTheSupportLinkInTheBrowser()
+        public void SupportButton_OpensTheSupportLinkInTheBrowser_HelpButtonHandsHelpPdfToTheViewer()
         {
             string strPath = Environment.GetEnvironmentVariable("PATH");
             string strBrowser = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "..", "stubs", "IExplore"));
+            string strOpener = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "App", "xdg-open"));
             using (UiTest ui = UiTest.Open())
             {
                 string strLog = Path.Combine(ui.Folder, "IExplore.log");
-                Environment.SetEnvironmentVariable("PATH", strBrowser + Path.PathSeparator + strPath);
+                string strPdfLog = Path.Combine(ui.Folder, "xdg-open.log");
+                Environment.SetEnvironmentVariable("PATH", strBrowser + Path.PathSeparator + strOpener + Path.PathSeparator + strPath);
                 Environment.SetEnvironmentVariable("IEXPLORE_LOG", strLog);
+                Environment.SetEnvironmentVariable("XDG_OPEN_LOG", strPdfLog);
                 try
                 {
                     ui.Click("btnSettings");
                     Assert.True(ui.Pump(() => File.Exists(strLog) && File.ReadAllText(strLog).Length > 0, 10000));
                     Assert.Equal("https://example.com/office365-admin-manager/support", File.ReadAllText(strLog).Trim());
                     Assert.EndsWith("-Full Version", ui.Form.Text);
+
+                    ui.Click("btnHelp");
+                    Assert.True(ui.Pump(() => File.Exists(strPdfLog) && File.ReadAllText(strPdfLog).Length > 0, 10000));
+                    Assert.Equal(Path.Combine(Application.StartupPath, "Help.Pdf"), File.ReadAllText(strPdfLog).Trim());
                 }
                 finally
                 {
                     Environment.SetEnvironmentVariable("PATH", strPath);
                     Environment.SetEnvironmentVariable("IEXPLORE_LOG", null);
+                    Environment.SetEnvironmentVariable("XDG_OPEN_LOG", null);
                 }
             }
         }

@@ -364,7 +364,11 @@ namespace SelriVel.Office365AdminTool.View.Forms
                 // associated with .pdf. A missing file or viewer fails silently.
                 string strHelpFilePath = Application.StartupPath.ToString();
                 strHelpFilePath += "\\Help.Pdf";
-                System.Diagnostics.Process.Start(strHelpFilePath);
+                // Mono on Linux never hands a document to its viewer itself: ask xdg-open.
+                if (Environment.OSVersion.Platform == PlatformID.Unix)
+                    System.Diagnostics.Process.Start("xdg-open", "\"" + strHelpFilePath.Replace('\\', '/') + "\"");
+                else
+                    System.Diagnostics.Process.Start(strHelpFilePath);
             }
             catch (Exception ex)
             { }
