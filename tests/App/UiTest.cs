@@ -41,7 +41,7 @@ namespace Tests.App
         public readonly string Folder;
         public readonly string TenantFile;
         public readonly string LicenceFile;
-        /// <summary>Folder of Office365AdminTool.exe (licences are copied here, Help.Pdf is looked up here).</summary>
+        /// <summary>Folder of Office365AdminTool.exe (licences are copied here).</summary>
         public readonly string ProgramFolder = Path.GetDirectoryName(typeof(MainForm).Assembly.Location);
 
         private readonly string m_strOldDirectory = Environment.CurrentDirectory;
