@@ -101,15 +101,18 @@ namespace Tests.App
         }
 
         [Fact]
-        public void SupportAndBuyButtons_OpenTheirLinksInTheBrowser_BuyThenOffersActivation()
+        public void SupportAndBuyButtons_OpenTheirLinksInTheBrowser_BuyThenOffersActivation_HelpHandsHelpPdfToTheViewer()
         {
             string strPath = Environment.GetEnvironmentVariable("PATH");
             string strBrowser = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "..", "stubs", "IExplore"));
+            string strOpener = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "App", "xdg-open"));
             using (UiTest ui = UiTest.Open())
             {
                 string strLog = Path.Combine(ui.Folder, "IExplore.log");
-                Environment.SetEnvironmentVariable("PATH", strBrowser + Path.PathSeparator + strPath);
+                string strPdfLog = Path.Combine(ui.Folder, "xdg-open.log");
+                Environment.SetEnvironmentVariable("PATH", strBrowser + Path.PathSeparator + strOpener + Path.PathSeparator + strPath);
                 Environment.SetEnvironmentVariable("IEXPLORE_LOG", strLog);
+                Environment.SetEnvironmentVariable("XDG_OPEN_LOG", strPdfLog);
                 try
                 {
                     ui.Click("btnSettings");
@@ -124,11 +127,17 @@ namespace Tests.App
                     Assert.Equal("https://example.com/office365-admin-manager/buy", File.ReadAllLines(strLog)[1]);
                     Assert.Equal(2, ui.Forms.OfType<SysActivation>().Count());
                     Assert.Equal("SUPPORT", ui.Find<Button>("btnSettings").Text);
+
+                    // Help: Help.Pdf beside the program goes to the desktop's opener (xdg-open).
+                    ui.Click("btnHelp");
+                    Assert.True(ui.Pump(() => File.Exists(strPdfLog) && File.ReadAllText(strPdfLog).Length > 0, 10000));
+                    Assert.Equal(Path.Combine(Application.StartupPath, "Help.Pdf"), File.ReadAllText(strPdfLog).Trim());
                 }
                 finally
                 {
                     Environment.SetEnvironmentVariable("PATH", strPath);
                     Environment.SetEnvironmentVariable("IEXPLORE_LOG", null);
+                    Environment.SetEnvironmentVariable("XDG_OPEN_LOG", null);
                 }
             }
         }
