@@ -153,6 +153,24 @@ namespace Tests.App
         }
 
         [Fact]
+        public void GetProcFindsProcessesByName_AndCreateRunSpacePrintsTheMailboxes()
+        {
+            System.Diagnostics.Process objOwn = System.Diagnostics.Process.GetCurrentProcess();
+            GetProcCommand objGetProc = new GetProcCommand();
+            objGetProc.Name = new[] { objOwn.ProcessName };
+            Assert.Contains(objGetProc.Invoke<System.Diagnostics.Process>(), p => p.Id == objOwn.Id);
+
+            Office365ShellManager objShell = new Office365ShellManager(ADMIN, ADMIN_PASSWORD);
+            Assert.Equal("", objShell.AuthenticationOffice365());
+            TextWriter objOut = Console.Out;
+            StringWriter objPrinted = new StringWriter();
+            Console.SetOut(objPrinted);
+            try { objShell.CreateRunSpace(); }
+            finally { Console.SetOut(objOut); }
+            Assert.Contains("Name: John Smith, PrimarySmtpAddress: john.smith@contoso.onmicrosoft.com", objPrinted.ToString());
+        }
+
+        [Fact]
         public void DisclaimerRuleDisablesTheOthers_ADuplicateNameIsRefused()
         {
             ModelForOffice365Shell objModel = SignedIn();
