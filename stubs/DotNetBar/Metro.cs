@@ -98,7 +98,7 @@ namespace DevComponents.DotNetBar.Metro
 
         /// <summary>
         /// Shows p_objControl filling the form below the shell's caption strip (the whole form when
-        /// there is no shell), in front of everything else; the panel shown before is removed.
+        /// there is no shell), in front of everything else; the panel shown before is removed, handing its focus to the new one.
         /// </summary>
         public void ShowModalPanel(Control p_objControl, eSlideSide p_eSlideSide)
         {
@@ -111,14 +111,20 @@ namespace DevComponents.DotNetBar.Metro
                     break;
                 }
             }
-            if (m_objModalPanel != null && m_objModalPanel != p_objControl && m_objModalPanel.Parent != null)
-                m_objModalPanel.Parent.Controls.Remove(m_objModalPanel);
+            Control l_objShown = m_objModalPanel;
             m_objModalPanel = p_objControl;
             p_objControl.Dock = DockStyle.Fill;
             if (p_objControl.Parent != l_objHost)
                 l_objHost.Controls.Add(p_objControl);
             p_objControl.Visible = true;
             p_objControl.BringToFront();
+            if (l_objShown != null && l_objShown != p_objControl && l_objShown.Parent != null)
+            {
+                // The focus moves to the new panel first: a removed control would keep it, out of the form's reach.
+                if (l_objShown.ContainsFocus)
+                    p_objControl.Focus();
+                l_objShown.Parent.Controls.Remove(l_objShown);
+            }
         }
     }
 }

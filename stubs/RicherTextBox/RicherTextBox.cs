@@ -23,6 +23,8 @@ namespace RicherTextBox
             m_btnBold.Click += (s, e) => ToggleStyle(FontStyle.Bold);
             m_btnItalic.Click += (s, e) => ToggleStyle(FontStyle.Italic);
             m_btnUnderline.Click += (s, e) => ToggleStyle(FontStyle.Underline);
+            // A click puts the caret in the editor, as in a TextBox, also when no control of the form held the focus.
+            m_rtbDocument.MouseDown += (s, e) => m_rtbDocument.Focus();
             m_objToolStrip = new ToolStrip(m_btnBold, m_btnItalic, m_btnUnderline) { Name = "tsMain", Dock = DockStyle.Top };
             Controls.Add(m_rtbDocument);
             Controls.Add(m_objToolStrip);

@@ -64,13 +64,19 @@ namespace Tests.App
             using (UiTest ui = UiTest.Open())
             {
                 Assert.True(ui.SignIn());
-                ui.Click("btnSignature");
+                // Clicked as a person does: the screen opens holding the focus, and the editor
+                // takes it on a click, also after a message box has taken it away.
+                ui.MouseClick(ui.Find<Control>("btnSignature"));
                 Assert.True(ui.Pump(() => ui.View<AddSignature>() != null));
+                Assert.True(ui.Form.ContainsFocus);
                 Control objText = ui.Find<Control>("SignatureRichTextBox");
 
                 objText.Text = "";
                 ui.Click("btnSave");
                 Assert.Equal(COMMONMESSAGE.MESSAGE_PROVIDE_SIGNATURE_ERROR, ui.Dialogs.Last());
+                RichTextBox objEditor = objText.Controls.OfType<RichTextBox>().Single();
+                ui.MouseClick(objEditor);
+                Assert.True(objEditor.Focused);
 
                 objText.Text = "Kind regards {First Name} of {Department}";
                 ui.Find<RadioButton>("radioButtonApplyToAll").Checked = true;

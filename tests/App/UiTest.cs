@@ -151,6 +151,14 @@ namespace Tests.App
             else typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(objControl, new object[] { EventArgs.Empty });
         }
 
+        /// <summary>A left click as the window system hands it to the control: button down, then up.</summary>
+        public void MouseClick(Control p_objControl)
+        {
+            MethodInfo objWndProc = typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance);
+            foreach (int iMessage in new[] { 0x0201, 0x0202 }) // WM_LBUTTONDOWN, WM_LBUTTONUP at (5, 5)
+                objWndProc.Invoke(p_objControl, new object[] { Message.Create(p_objControl.Handle, iMessage, (IntPtr)(iMessage == 0x0201 ? 1 : 0), (IntPtr)0x50005) });
+        }
+
         private static bool IsShown(Control p_objControl)
         {
             for (Control c = p_objControl; c != null; c = c.Parent)

@@ -66,6 +66,11 @@ namespace Tests.App
                 ui.Find<TextBox>("txtSearch").Text = "ma";
                 ui.Click("btnSearch");
                 Assert.Equal(new[] { "maria.garcia@contoso.onmicrosoft.com" }, Column(ui, 4));
+                // The presenter's widths (8:25:25:35:45:25:20:38) are the columns' shares of the grid.
+                DataGridView objGrid = ui.Find<DataGridView>("SearchUserdataGridView");
+                int[] arrWidths = objGrid.Columns.Cast<DataGridViewColumn>().Select(c => c.Width).ToArray();
+                Assert.InRange(arrWidths.Sum(), objGrid.ClientSize.Width - 20, objGrid.ClientSize.Width);
+                Assert.InRange(arrWidths[4] * 25.0 / arrWidths[1], 44, 46);
                 ui.Find<TextBox>("txtSearch").Text = "Smith";
                 ui.Click("btnSearch");
                 Assert.Equal(COMMONMESSAGE.MESSAGE_NO_SEARCH_RESULT_FOUND, ui.Dialogs.Last());
@@ -85,7 +90,6 @@ namespace Tests.App
                 }, File.ReadAllLines(strExport));
 
                 // The row button (column 7) of John's row opens him on the add-user screen.
-                DataGridView objGrid = ui.Find<DataGridView>("SearchUserdataGridView");
                 typeof(DataGridView).GetMethod("OnCellClick", BindingFlags.NonPublic | BindingFlags.Instance)
                     .Invoke(objGrid, new object[] { new DataGridViewCellEventArgs(7, 1) });
                 Assert.True(ui.Pump(() => ui.View<AddNewUserToGDL>() != null));

@@ -240,6 +240,12 @@ namespace SelriVel.Office365AdminTool.Presenter.UserControls
                 m_objViewGlobalAddressBook.SearchUserdataGridView.Columns[7].Width = 38;
             }
 
+            // The columns fill the grid (AutoSizeColumnsMode Fill), so the widths above are their
+            // shares of it: as fill weights, which Mono applies when the grid lays out.
+            foreach (DataGridViewColumn pr_objColumn in m_objViewGlobalAddressBook.SearchUserdataGridView.Columns)
+                pr_objColumn.FillWeight = pr_objColumn.Width;
+            m_objViewGlobalAddressBook.SearchUserdataGridView.PerformLayout();
+
             // Header height is applied after the column widths, on every rebind.
             m_objViewGlobalAddressBook.SearchUserdataGridView.ColumnHeadersHeight = 30;
             m_objViewGlobalAddressBook.SearchUserdataGridView.Refresh();
