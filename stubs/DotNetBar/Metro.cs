@@ -98,7 +98,8 @@ namespace DevComponents.DotNetBar.Metro
 
         /// <summary>
         /// Shows p_objControl filling the form below the shell's caption strip (the whole form when
-        /// there is no shell), in front of everything else; the panel shown before is removed, handing its focus to the new one.
+        /// there is no shell), in front of everything else; the panel shown before is removed, handing
+        /// its focus to the new one.
         /// </summary>
         public void ShowModalPanel(Control p_objControl, eSlideSide p_eSlideSide)
         {
@@ -120,7 +121,8 @@ namespace DevComponents.DotNetBar.Metro
             p_objControl.BringToFront();
             if (l_objShown != null && l_objShown != p_objControl && l_objShown.Parent != null)
             {
-                // The focus moves to the new panel first: a removed control would keep it, out of the form's reach.
+                // The focus moves to the new panel first: a removed control would keep it, out of the
+                // form's reach.
                 if (l_objShown.ContainsFocus)
                     p_objControl.Focus();
                 l_objShown.Parent.Controls.Remove(l_objShown);
