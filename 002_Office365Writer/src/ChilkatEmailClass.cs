@@ -179,8 +179,8 @@ namespace Office365Writer
                 }
                 if (!String.IsNullOrEmpty(p_emailProperties.From)) chilkatMail.FromAddress = p_emailProperties.From;
                 if (!String.IsNullOrEmpty(p_emailProperties.SendTo)) chilkatMail.AddMultipleTo(p_emailProperties.SendTo); //chilkat mail will spit the comma separated values
-                if (!String.IsNullOrEmpty(p_emailProperties.CopyTo)) chilkatMail.AddCC(p_emailProperties.CopyTo, p_emailProperties.CopyTo); //chilkat mail will spit the comma separated values
-                if (!String.IsNullOrEmpty(p_emailProperties.BlindCopyTo)) chilkatMail.AddBcc(p_emailProperties.BlindCopyTo, p_emailProperties.BlindCopyTo); //chilkat mail will spit the comma separated values
+                if (!String.IsNullOrEmpty(p_emailProperties.CopyTo)) chilkatMail.AddMultipleCC(p_emailProperties.CopyTo); //chilkat mail will spit the comma separated values
+                if (!String.IsNullOrEmpty(p_emailProperties.BlindCopyTo)) chilkatMail.AddMultipleBcc(p_emailProperties.BlindCopyTo); //chilkat mail will spit the comma separated values
                 // A DeliveredDate of DateTime.MinValue means unset and leaves the date unchanged.
                 if (DateTime.MinValue != p_emailProperties.DeliveredDate) chilkatMail.LocalDate = p_emailProperties.DeliveredDate; //chilkatMail sets the mail's posted date as delivered date
                 //setting importance

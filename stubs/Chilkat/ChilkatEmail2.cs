@@ -21,8 +21,8 @@ namespace CHILKATMAILLib2
         int LoadEml(string emlFilename);
         string GetMime();
         void AddMultipleTo(string commaSeparatedAddresses);
-        void AddCC(string friendlyName, string emailAddress);
-        void AddBcc(string friendlyName, string emailAddress);
+        void AddMultipleCC(string commaSeparatedAddresses);
+        void AddMultipleBcc(string commaSeparatedAddresses);
         void AddHeaderField(string fieldName, string fieldValue);
         void AddHtmlAlternativeBody(string body);
         string GetAttachmentFilename(int index);
@@ -93,9 +93,9 @@ namespace CHILKATMAILLib2
             m_objMessage.To.AddRange(InternetAddressList.Parse(commaSeparatedAddresses));
         }
 
-        public void AddCC(string friendlyName, string emailAddress) { AddTo(m_objMessage.Cc, friendlyName, emailAddress); }
+        public void AddMultipleCC(string commaSeparatedAddresses) { m_objMessage.Cc.AddRange(InternetAddressList.Parse(commaSeparatedAddresses)); }
 
-        public void AddBcc(string friendlyName, string emailAddress) { AddTo(m_objMessage.Bcc, friendlyName, emailAddress); }
+        public void AddMultipleBcc(string commaSeparatedAddresses) { m_objMessage.Bcc.AddRange(InternetAddressList.Parse(commaSeparatedAddresses)); }
 
         public void AddHeaderField(string fieldName, string fieldValue) { m_objMessage.Headers.Add(fieldName, fieldValue); }
 
@@ -126,14 +126,6 @@ namespace CHILKATMAILLib2
             lstAttachments.RemoveAt(index);
             Rebuild(m_objMessage.TextBody, m_objMessage.HtmlBody, lstAttachments);
             return 1;
-        }
-
-        private static void AddTo(InternetAddressList p_objList, string p_strName, string p_strAddress)
-        {
-            InternetAddressList objParsed = InternetAddressList.Parse(p_strAddress);
-            if (objParsed.Count == 1 && objParsed[0] is MailboxAddress && p_strName != p_strAddress)
-                objParsed[0].Name = p_strName;
-            p_objList.AddRange(objParsed);
         }
 
         private List<MimePart> Attachments()
