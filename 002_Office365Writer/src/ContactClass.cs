@@ -141,19 +141,19 @@ namespace Office365Writer
                 
                 // The display name is applied to the entry created on the line above. It is
                 // written only when a non-empty address was also supplied.
-                if (!string.IsNullOrEmpty(p_contactProperties.EmailAddress1DisplayName))
+                if (!string.IsNullOrEmpty(p_contactProperties.EmailAddress1DisplayName) && !string.IsNullOrEmpty(p_contactProperties.EmailAddress1))
                     contact.EmailAddresses[EmailAddressKey.EmailAddress1].Name = p_contactProperties.EmailAddress1DisplayName;
 
                 if (!string.IsNullOrEmpty(p_contactProperties.EmailAddress2))
                     contact.EmailAddresses[EmailAddressKey.EmailAddress2] = new EmailAddress(p_contactProperties.EmailAddress2);
 
-                if (!string.IsNullOrEmpty(p_contactProperties.EmailAddress2DisplayName))
+                if (!string.IsNullOrEmpty(p_contactProperties.EmailAddress2DisplayName) && !string.IsNullOrEmpty(p_contactProperties.EmailAddress2))
                     contact.EmailAddresses[EmailAddressKey.EmailAddress2].Name = p_contactProperties.EmailAddress2DisplayName;
 
                 if (!string.IsNullOrEmpty(p_contactProperties.EmailAddress3))
                     contact.EmailAddresses[EmailAddressKey.EmailAddress3] = new EmailAddress(p_contactProperties.EmailAddress3);
 
-                if (!string.IsNullOrEmpty(p_contactProperties.EmailAddress3DisplayName))
+                if (!string.IsNullOrEmpty(p_contactProperties.EmailAddress3DisplayName) && !string.IsNullOrEmpty(p_contactProperties.EmailAddress3))
                     contact.EmailAddresses[EmailAddressKey.EmailAddress3].Name = p_contactProperties.EmailAddress3DisplayName;
                 
                 PhysicalAddressEntry homePhysicalAddressEntry = new PhysicalAddressEntry();
@@ -325,15 +325,17 @@ namespace Office365Writer
                             try
                             {
                                 // If saving straight into the target folder throws, the item is
-                                // saved to the default folder and then moved. Both calls run
-                                // inside the outer attempt, so a failure in either one counts as a
-                                // failed attempt.
+                                // saved to the default folder, unless an earlier attempt already
+                                // saved it, and then moved; the moved item is kept for the
+                                // attachments. Both calls run inside the outer attempt, so a
+                                // failure in either one counts as a failed attempt.
                                 contact.Save(p_saveContactInFolder);
                             }
                             catch (Exception ex)
                             {
-                                contact.Save();
-                                contact.Move(p_saveContactInFolder);
+                                if (contact.Id == null)
+                                    contact.Save();
+                                contact = (Contact)contact.Move(p_saveContactInFolder) ?? contact;
                             }
 
                             // Attachments are handled only after the contact has been saved,
@@ -542,7 +544,8 @@ namespace Office365Writer
                             }
                             catch (Exception ex)
                             {
-                                contactGroup.Save();
+                                if (contactGroup.Id == null)
+                                    contactGroup.Save();
                                 contactGroup.Move(p_saveContactGroupInFolder);
                             }
 
@@ -644,24 +647,25 @@ namespace Office365Writer
                             contact.Load();
 
                             // The order of the checks decides which address is returned when a
-                            // contact has several. The IM slots are tried first, then e-mail 1, 2
-                            // and 3.
-                            smtpAddress = checkSmtpAdrressIsNull(contact.ImAddresses[ImAddressKey.ImAddress1]);
-
-                            if (smtpAddress == null)
-                                smtpAddress = checkSmtpAdrressIsNull(contact.ImAddresses[ImAddressKey.ImAddress2]);
-
-                            if (smtpAddress == null)
-                                smtpAddress = checkSmtpAdrressIsNull(contact.ImAddresses[ImAddressKey.ImAddress3]);
-
-                            if (smtpAddress == null)
+                            // contact has several. E-mail 1, 2 and 3 are tried first, then the IM
+                            // slots; a slot that is not set is passed over.
+                            if (contact.EmailAddresses.Contains(EmailAddressKey.EmailAddress1))
                                 smtpAddress = checkSmtpAdrressIsNull(contact.EmailAddresses[EmailAddressKey.EmailAddress1]);
 
-                            if (smtpAddress == null)
+                            if (smtpAddress == null && contact.EmailAddresses.Contains(EmailAddressKey.EmailAddress2))
                                 smtpAddress = checkSmtpAdrressIsNull(contact.EmailAddresses[EmailAddressKey.EmailAddress2]);
 
-                            if (smtpAddress == null)
+                            if (smtpAddress == null && contact.EmailAddresses.Contains(EmailAddressKey.EmailAddress3))
                                 smtpAddress = checkSmtpAdrressIsNull(contact.EmailAddresses[EmailAddressKey.EmailAddress3]);
+
+                            if (smtpAddress == null && contact.ImAddresses.Contains(ImAddressKey.ImAddress1))
+                                smtpAddress = checkSmtpAdrressIsNull(contact.ImAddresses[ImAddressKey.ImAddress1]);
+
+                            if (smtpAddress == null && contact.ImAddresses.Contains(ImAddressKey.ImAddress2))
+                                smtpAddress = checkSmtpAdrressIsNull(contact.ImAddresses[ImAddressKey.ImAddress2]);
+
+                            if (smtpAddress == null && contact.ImAddresses.Contains(ImAddressKey.ImAddress3))
+                                smtpAddress = checkSmtpAdrressIsNull(contact.ImAddresses[ImAddressKey.ImAddress3]);
 
                             if (smtpAddress != null)
                             {

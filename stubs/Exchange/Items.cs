@@ -94,9 +94,11 @@ namespace Microsoft.Exchange.WebServices.Data
 
         public TValue this[TKey key]
         {
-            get { TValue objValue; return m_dicEntries.TryGetValue(key, out objValue) ? objValue : default(TValue); }
+            get { return m_dicEntries[key]; }
             set { m_dicEntries[key] = value; }
         }
+
+        public bool Contains(TKey key) { return m_dicEntries.ContainsKey(key); }
 
         void IStoredValue.Store(string p_strKey, Dictionary<string, string> p_dicValues)
         {
