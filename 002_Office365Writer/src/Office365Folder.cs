@@ -89,8 +89,8 @@ namespace Office365Writer
 
                                     SearchFilter searchFilter = new SearchFilter.SearchFilterCollection(LogicalOperator.Or, searchFilterCollection.ToArray());
                                     // Only the first 10 matches are read. If the existing folder
-                                    // falls beyond them, no match is found and the next segment is
-                                    // created under the previous parent.
+                                    // falls beyond them, no match is found and the call fails as
+                                    // below.
                                     FindFoldersResults findFolderResults = p_ExchangeService.FindFolders(objRootFolder.Id, searchFilter, new FolderView(10));
 
                                     if (findFolderResults != null)
@@ -108,9 +108,6 @@ namespace Office365Writer
                                                         if (echFoundFolder.DisplayName.ToUpper() == thisFolderName.ToUpper())
                                                         {
                                                             objCreatedFolder = echFoundFolder;
-                                                            // When nothing matches, objRootFolder stays at the
-                                                            // previous level and later segments nest one level
-                                                            // higher than the path asks.
                                                             objRootFolder = echFoundFolder;
                                                             break;
                                                         }
@@ -122,6 +119,12 @@ namespace Office365Writer
                                             }
                                         }
                                     }
+
+                                    // When nothing matches, the save failed for another reason
+                                    // (rights, network...): it is passed to the handler below
+                                    // rather than nesting later segments under the wrong parent.
+                                    if (objRootFolder != objCreatedFolder)
+                                        throw;
                                 }                                
                             }
                         }
@@ -132,7 +135,8 @@ namespace Office365Writer
             {
                 ExceptionLogger.logError("Office365Writer Office365Folder Class createFolders() :", ex);
                 // Any failure outside the per-segment handling, such as a failed bind to the root,
-                // makes the whole call return null. Callers must check for null before using the
+                // or a segment that can be neither created nor found, makes the whole call return
+                // null. Callers must check for null before using the
                 // result.
                 return null;
             }

@@ -180,20 +180,22 @@ namespace Office365Writer
                             try
                             {
                                 // If saving straight into the target folder throws, the task is
-                                // saved to the default folder and then moved, so it still ends up
-                                // in p_savetaskInFolder.
+                                // saved to the default folder, unless an earlier attempt already
+                                // saved it, and then moved, so it still ends up in
+                                // p_savetaskInFolder; the moved task is kept for the attachments.
                                 office365Task.Save(p_savetaskInFolder);
                             }
                             catch (Exception exTaskCreate)
                             {
                                 //added exception handling because of the initial save bug
-                                office365Task.Save();
-                                office365Task.Move(p_savetaskInFolder);
+                                if (office365Task.Id == null)
+                                    office365Task.Save();
+                                office365Task = (Task)office365Task.Move(p_savetaskInFolder) ?? office365Task;
                             }
 
                             // Attachments are added only after the task exists on the server, so a
-                            // failure here retries the whole loop and can save the task a second
-                            // time.
+                            // failure here retries the whole loop, which moves the saved task
+                            // again instead of saving it a second time.
                             if (p_taskProperties.ListOfAttachments != null && p_taskProperties.ListOfAttachments.Count > 0)
                             {
                                 Email objEmail = new Email(this.m_Office365Engine);
