@@ -116,7 +116,7 @@ namespace Office365Writer
                 }
 
                 // If there was no save path, no RDOMail or no built mail, nothing is uploaded and
-                // the method still returns true.
+                // the method returns false.
                 if (objChilkatEmail2 != null)
                 {
                     EmailMessage office365Mail = new EmailMessage(p_exchangeService);
@@ -130,8 +130,8 @@ namespace Office365Writer
                     }
 
                     EmailProperties p_emailProps = new EmailProperties().convertRDOMailToEmailProperties(p_attachmentSavePath, attachmentList, p_rdoMail);
-                    // EmailDate is passed as the delivery date, but writeToOffice365 takes its
-                    // dates from LocalDate instead.
+                    // EmailDate is passed as the delivery date; writeToOffice365 prefers
+                    // LocalDate when it is set.
                     return writeToOffice365(p_exchangeService, p_saveMailInFolder, p_emailProps, office365Mail, objChilkatEmail2.EmailDate, objChilkatEmail2);
                 }
             }
@@ -140,7 +140,7 @@ namespace Office365Writer
                 ExceptionLogger.logError("Office365Writer Email Class saveEmail() :", ex);
                 return false;
             }
-            return true;
+            return false;
         }
 
         /// <summary>
@@ -164,7 +164,7 @@ namespace Office365Writer
                 }
 
                 // A null EmailProperties or a failed conversion leaves the mail unsent, and the
-                // method returns true.
+                // method returns false.
                 if (objChilkatEmail2 != null)
                 {
                     EmailMessage office365Mail = new EmailMessage(p_exchangeService);
@@ -187,7 +187,7 @@ namespace Office365Writer
                 ExceptionLogger.logError("Office365Writer Email Class saveEmail() :", ex);
                 return false;
             }
-            return true;
+            return false;
         }
         #endregion
 
@@ -207,7 +207,7 @@ namespace Office365Writer
         {
             try
             {
-                DateTime dtNewEmailDeliveryDate = DateTime.MinValue;
+                DateTime dtNewEmailDeliveryDate = p_emailDeliveryDate;
                 bool IstotalAttachmentsTooLarge = false;
                 bool isLargeAttachments = false;
                 bool isBlockedAttachments = false;
@@ -220,7 +220,7 @@ namespace Office365Writer
                 }
                 // Each check returns early only when someone is listening. With no handler
                 // attached, an oversized mail still reaches the IstotalAttachmentsTooLarge test
-                // below and is skipped there, returning true.
+                // below and is skipped there, returning false.
                 if (isLargeAttachments && IsLargeAttachmentEvent != null)
                 {
                     IsLargeAttachmentEvent(p_objChilkatEmail2);
@@ -232,8 +232,8 @@ namespace Office365Writer
                     return false;
                 }
 
-                // An oversized mail with no listener is silently not uploaded, and the method
-                // still reports true.
+                // An oversized mail with no listener is not uploaded, and the method reports
+                // false.
                 if (IstotalAttachmentsTooLarge == false)
                 {
                     if (p_mailMessage != null)
@@ -244,20 +244,23 @@ namespace Office365Writer
                             p_mailMessage.IsRead = true;
 
                         #region Use LocalDate unless it is MIN_DATE
-                        // If LocalDate is DateTime.MinValue, the stamped dates stay at MinValue
-                        // converted to UTC.
+                        // If LocalDate is DateTime.MinValue, the passed delivery date is kept.
                         if (p_objChilkatEmail2.LocalDate != DateTime.MinValue)
                             dtNewEmailDeliveryDate = p_objChilkatEmail2.LocalDate;
                         #endregion
 
                         // These two properties stamp the message with its original date instead of
-                        // the upload time. Both use the same UTC value.
-                        p_mailMessage.SetExtendedProperty(new ExtendedPropertyDefinition(0x0039, MapiPropertyType.SystemTime), dtNewEmailDeliveryDate.ToUniversalTime());
-                        p_mailMessage.SetExtendedProperty(new ExtendedPropertyDefinition(0x0E06, MapiPropertyType.SystemTime), dtNewEmailDeliveryDate.ToUniversalTime());
+                        // the upload time. Both use the same UTC value; with no date at all the
+                        // upload time stays.
+                        if (dtNewEmailDeliveryDate != DateTime.MinValue)
+                        {
+                            p_mailMessage.SetExtendedProperty(new ExtendedPropertyDefinition(0x0039, MapiPropertyType.SystemTime), dtNewEmailDeliveryDate.ToUniversalTime());
+                            p_mailMessage.SetExtendedProperty(new ExtendedPropertyDefinition(0x0E06, MapiPropertyType.SystemTime), dtNewEmailDeliveryDate.ToUniversalTime());
+                        }
 
-                        // This marks the item with a message flags value of 1, so the saved copy
-                        // is not left as an unsent draft.
-                        p_mailMessage.SetExtendedProperty(new ExtendedPropertyDefinition(0x0E07, MapiPropertyType.Integer), "1");
+                        // This marks the item with message flags that are not unsent, so the saved
+                        // copy is not left as an unsent draft; the read bit (1) follows IsRead.
+                        p_mailMessage.SetExtendedProperty(new ExtendedPropertyDefinition(0x0E07, MapiPropertyType.Integer), p_mailMessage.IsRead ? "1" : "0");
 
                         // The message is tried up to three times. Attachments are added only after
                         // a successful save, because Update needs an item that already exists on
@@ -277,14 +280,16 @@ namespace Office365Writer
                                     {
                                         // The first attempt saves straight into the target folder.
                                         // If that fails, the message is saved to the default
-                                        // folder and then moved, which is a second route to the
-                                        // same place.
+                                        // folder, unless an earlier attempt already saved it, and
+                                        // then moved, which is a second route to the same place;
+                                        // the moved message is kept for the attachments.
                                         p_mailMessage.Save(p_saveMailInFolder);
                                     }
                                     catch (Exception exSave)
                                     {
-                                        p_mailMessage.Save();
-                                        p_mailMessage.Move(p_saveMailInFolder);
+                                        if (p_mailMessage.Id == null)
+                                            p_mailMessage.Save();
+                                        p_mailMessage = (EmailMessage)p_mailMessage.Move(p_saveMailInFolder) ?? p_mailMessage;
                                     }
 
                                     //upload complete, stop timer and calculate the rate
@@ -369,6 +374,8 @@ namespace Office365Writer
                         }
                     }
                 }
+                else
+                    return false;
             }
             catch (Exception ex)
             {
@@ -386,8 +393,8 @@ namespace Office365Writer
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal void deleteAttachments(ArrayList arrayList)
         {
-            // Missing files and empty entries are skipped. The first failed delete ends the loop,
-            // so later files are left on disk.
+            // Missing files and empty entries are skipped. A failed delete is logged and the loop
+            // goes on, so later files are still deleted.
             try
             {
                 if (arrayList != null)
@@ -396,10 +403,17 @@ namespace Office365Writer
                     {
                         foreach (string thisAttachmentPath in arrayList)
                         {
-                            if (!string.IsNullOrEmpty(thisAttachmentPath))
+                            try
                             {
-                                if (File.Exists(thisAttachmentPath))
-                                    File.Delete(thisAttachmentPath);
+                                if (!string.IsNullOrEmpty(thisAttachmentPath))
+                                {
+                                    if (File.Exists(thisAttachmentPath))
+                                        File.Delete(thisAttachmentPath);
+                                }
+                            }
+                            catch (Exception ex)
+                            {
+                                ExceptionLogger.logError("Office365Writer Email Class deleteAttachments() :", ex);
                             }
                         }
                     }
@@ -706,10 +720,9 @@ namespace Office365Writer
                 if (Size > 0)
                 {
                     //get time diff in seconds
-                    int timeDiffInSec;
-                    // Hours and fractional seconds are dropped. A 90.9 s upload counts as 90 s,
-                    // and one over an hour is undercounted.
-                    timeDiffInSec = (sw.Elapsed.Minutes * 60) + sw.Elapsed.Seconds;
+                    double timeDiffInSec;
+                    // The whole elapsed time counts, fractions and hours included.
+                    timeDiffInSec = sw.Elapsed.TotalSeconds;
 
                     Double sizeInKB = (Convert.ToDouble(Size) / 1024);
 
@@ -718,11 +731,11 @@ namespace Office365Writer
                         rateVal = sizeInKB / timeDiffInSec;
                     else
                     {
-                        //less than 1 sec
+                        //no measurable time
                         if (sizeInKB > 0)
                         {
-                            // Uploads under one second report the size itself as the rate. For
-                            // example, 512 KB in 0.3 s reads as "512.00 KB/s".
+                            // An upload with no measurable time reports the size itself as the
+                            // rate.
                             rateVal = sizeInKB;
                         }
                         else
