@@ -80,7 +80,7 @@ namespace Tests.Writer
         public void SaveEmailFromPropertiesAndFromRdoMailWithItsAttachment()
         {
             FolderId objFolder = Folder("Imported", "IPF.Note");
-            EmailProperties objProperties = new EmailProperties { From = "john.smith@contoso.onmicrosoft.com", SendTo = ADMIN, CopyTo = "maria.garcia@contoso.onmicrosoft.com", Subject = "Figures", Body = "<html><body>Q1</body></html>", DeliveryPriority = 2, UnRead = true };
+            EmailProperties objProperties = new EmailProperties { From = "john.smith@contoso.onmicrosoft.com", SendTo = ADMIN, CopyTo = "maria.garcia@contoso.onmicrosoft.com, john.smith@contoso.onmicrosoft.com", BlindCopyTo = "a@fabrikam.example,b@fabrikam.example", Subject = "Figures", Body = "<html><body>Q1</body></html>", DeliveryPriority = 2, UnRead = true };
             Assert.True(m_objEngine.saveEmail(m_objService, objFolder, objProperties));
 
             string strFile = Path.Combine(m_strTemp, "minutes.pdf");
@@ -94,10 +94,12 @@ namespace Tests.Writer
             Dictionary<string, string> dicFirst = arrItems[0].Values;
             Assert.Equal("Message", arrItems[0].Kind);
             Assert.Equal("Figures", dicFirst["Subject"]);
-            Assert.Equal("maria.garcia@contoso.onmicrosoft.com", dicFirst["Cc"]);
+            Assert.Equal("maria.garcia@contoso.onmicrosoft.com, john.smith@contoso.onmicrosoft.com", dicFirst["Cc"]);
+            Assert.Equal("a@fabrikam.example, b@fabrikam.example", dicFirst["Bcc"]);
             Assert.Equal("HTML", dicFirst["BodyType"]);
             Assert.Equal("High", dicFirst["Importance"]);
             Assert.Equal("False", dicFirst["IsRead"]);
+            Assert.Equal("0", dicFirst["ExtendedProperty.0x0E07"]);
             Dictionary<string, string> dicSecond = arrItems[1].Values;
             Assert.Equal("Minutes", dicSecond["Subject"]);
             Assert.Equal("2026-03-03T16:01:00", dicSecond["DateTimeSent"]);
@@ -179,7 +181,7 @@ namespace Tests.Writer
         [Fact]
         public void SaveContactLandsWithNamesPhonesAndAddresses()
         {
-            ContactProperties objProperties = new ContactProperties { GivenName = "Jane", Surname = "Doe", CompanyName = "Fabrikam", MobilePhone = "+1 555 0100", EmailAddress1 = "jane.doe@fabrikam.example", EmailAddress1DisplayName = "Jane Doe", ImAddress1 = "jane@im.example", Business_City = "Seattle", Business_Country = "USA", MailingAddress = "business", Birthday = new DateTime(1990, 5, 17), Categories = "Suppliers" };
+            ContactProperties objProperties = new ContactProperties { GivenName = "Jane", Surname = "Doe", CompanyName = "Fabrikam", MobilePhone = "+1 555 0100", EmailAddress1 = "jane.doe@fabrikam.example", EmailAddress1DisplayName = "Jane Doe", EmailAddress2DisplayName = "Jane at home", ImAddress1 = "jane@im.example", Business_City = "Seattle", Business_Country = "USA", MailingAddress = "business", Birthday = new DateTime(1990, 5, 17), Categories = "Suppliers" };
             Assert.True(m_objEngine.saveContact(m_objService, Folder("Contacts", "IPF.Contact"), objProperties));
 
             MailItem objItem = SavedItem("Contacts");
@@ -201,7 +203,7 @@ namespace Tests.Writer
         public void SaveContactGroupResolvesMembersFromTheContactsFolder()
         {
             FolderId objContacts = Folder("Contacts", "IPF.Contact");
-            Assert.True(m_objEngine.saveContact(m_objService, objContacts, new ContactProperties { GivenName = "Jane", Surname = "Doe", EmailAddress1 = "jane.doe@fabrikam.example" }));
+            Assert.True(m_objEngine.saveContact(m_objService, objContacts, new ContactProperties { GivenName = "Jane", Surname = "Doe", EmailAddress1 = "jane.doe@fabrikam.example", ImAddress2 = "jane@im.example" }));
             ContactGroupProperties objGroup = new ContactGroupProperties { DisplayName = "Suppliers", Categories = "Vendors", membersList = new[] { "Jane Doe", "Bob Unknown" } };
             Assert.True(m_objEngine.saveContactGroup(m_objService, Folder(@"Groups", "IPF.Contact"), objGroup));
             ContactGroupProperties objByAddress = new ContactGroupProperties { DisplayName = "Team", memberNameAndSMTPAddressDictionary = new Dictionary<string, string> { { "John Smith", "john.smith@contoso.onmicrosoft.com" }, { "Visitor", null } } };
