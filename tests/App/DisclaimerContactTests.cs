@@ -83,21 +83,21 @@ namespace Tests.App
 
                 // The last line repeats the contact added above, so the tenant refuses it.
                 string strCsv = Path.Combine(ui.Folder, "contacts.csv");
-                File.WriteAllLines(strCsv, new[] { "Lee Supplier,lee@northwind.com,lees", "Kim Partner,kim@adatum.com,kimp", "Pat Vendor,pat@fabrikam.com,patv" });
+                File.WriteAllLines(strCsv, new[] { "Lee Supplier,lee@northwind.com,lees", "\"Partner, Kim\",kim@adatum.com,kimp", "Pat Vendor,pat@fabrikam.com,patv" });
                 ui.Files.Enqueue(strCsv);
                 ui.Click("btnImportFromCSV");
                 Assert.StartsWith(COMMONMESSAGE.MESSAGE_USER_USER_ADDED_CSV, ui.Dialogs.Last());
                 string strStatus = ui.Dialogs.Last().Substring(COMMONMESSAGE.MESSAGE_USER_USER_ADDED_CSV.Length);
                 try
                 {
-                    Assert.Equal(new[] { "Lee Supplier,Contact Added Successfully.", "Kim Partner,Contact Added Successfully.", "Pat Vendor,Failed To Add Contact." },
+                    Assert.Equal(new[] { "Lee Supplier,Contact Added Successfully.", "\"Partner, Kim\",Contact Added Successfully.", "Pat Vendor,Failed To Add Contact." },
                         File.ReadAllLines(strStatus));
                 }
                 finally
                 {
                     File.Delete(strStatus);
                 }
-                Assert.Equal(new[] { "Pat Vendor", "Lee Supplier", "Kim Partner" }, Tenant.Load(ui.TenantFile).MailContacts.Select(c => c.Name));
+                Assert.Equal(new[] { "Pat Vendor", "Lee Supplier", "Partner, Kim" }, Tenant.Load(ui.TenantFile).MailContacts.Select(c => c.Name));
             }
         }
     }

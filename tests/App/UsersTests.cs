@@ -126,10 +126,11 @@ namespace Tests.App
                 ui.Click(BTN_ADD_USER);
                 Assert.True(ui.Pump(() => ui.View<AddNewUserToGDL>() != null));
                 string strCSV = Path.Combine(ui.Folder, "users.csv");
-                // The second line names a user who exists already, so New-MsolUser refuses it.
+                // The third line names a user who exists already, so New-MsolUser refuses it.
                 File.WriteAllLines(strCSV, new[]
                 {
                     "Liam,Park,Liam Park,liam.park@contoso.onmicrosoft.com,Support,Korea",
+                    "Mia,Chen,\"Chen, Mia\",mia.chen@contoso.onmicrosoft.com,\"Research, Development\",Canada",
                     "John,Smith,John Smith,john.smith@contoso.onmicrosoft.com,Sales,United Kingdom",
                 });
                 int iDialogs = ui.Dialogs.Count;
@@ -143,19 +144,28 @@ namespace Tests.App
                 string strStatus = arrMessage[2];
                 try
                 {
-                    string[] arrStatus;
-                    // The presenter leaves its writer open, so the file is read alongside it.
-                    using (StreamReader objReader = new StreamReader(new FileStream(strStatus, FileMode.Open, FileAccess.Read, FileShare.ReadWrite)))
-                        arrStatus = objReader.ReadToEnd().Split(new[] { "\r\n", "\n" }, StringSplitOptions.RemoveEmptyEntries);
+                    string[] arrStatus = File.ReadAllLines(strStatus);
                     TenantUser objLiam = Tenant.Load(ui.TenantFile).FindUser("liam.park@contoso.onmicrosoft.com");
-                    Assert.Equal(new[] { "liam.park@contoso.onmicrosoft.com," + objLiam.Password, "john.smith@contoso.onmicrosoft.com,Error In Creating User" }, arrStatus);
+                    TenantUser objMia = Tenant.Load(ui.TenantFile).FindUser("mia.chen@contoso.onmicrosoft.com");
+                    Assert.Equal(new[] { "liam.park@contoso.onmicrosoft.com," + objLiam.Password, "mia.chen@contoso.onmicrosoft.com," + objMia.Password, "john.smith@contoso.onmicrosoft.com,Error In Creating User" }, arrStatus);
                     Assert.Equal("Support", objLiam.Department);
-                    Assert.Equal(2, ((ProgressBar)ui.Form.Controls.Find("progressBarImportCSV", true).Single()).Value);
+                    Assert.Equal(new[] { "Chen, Mia", "Research, Development", "Canada" }, new[] { objMia.DisplayName, objMia.Department, objMia.Country });
+                    Assert.Equal(3, ((ProgressBar)ui.Form.Controls.Find("progressBarImportCSV", true).Single()).Value);
                 }
                 finally
                 {
                     File.Delete(strStatus);
                 }
+
+                // The CSV reader gives back the rows as the writer writes them: a trailing comma
+                // for an empty last value, a blank line for a single empty value.
+                string strRows = Path.Combine(ui.Folder, "rows.csv");
+                File.WriteAllLines(strRows, new[] { "a,", "", "b,\"c,d\"" });
+                System.Collections.Generic.List<string> lstRows = new System.Collections.Generic.List<string>();
+                using (CsvFileReader objReader = new CsvFileReader(strRows))
+                    for (CsvRow objRow = new CsvRow(); objReader.ReadRow(objRow); )
+                        lstRows.Add(string.Join("|", objRow));
+                Assert.Equal(new[] { "a|", "", "b|c,d" }, lstRows);
             }
         }
 

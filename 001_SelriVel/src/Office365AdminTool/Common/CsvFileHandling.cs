@@ -65,8 +65,8 @@ namespace SelriVel.Office365AdminTool.Common
       
         public void WriteRow(CsvRow row)
         {
-            // Only values containing a comma or a quote are quoted. For example, the values a, b"c
-            // and d,e are written as a,"b""c","d,e".
+            // Only values containing a comma, a quote or a line break are quoted. For example, the
+            // values a, b"c and d,e are written as a,"b""c","d,e".
             StringBuilder builder = new StringBuilder();
             bool firstColumn = true;
             // A null value in the row throws here, because IndexOfAny is called on it.
@@ -75,9 +75,9 @@ namespace SelriVel.Office365AdminTool.Common
                 // Add separator if this isn't the first value
                 if (!firstColumn)
                     builder.Append(',');
-                // Implement special handling for values that contain comma or quote
+                // Implement special handling for values that contain comma, quote or line break
                 // Enclose in quotes and double up any double quotes
-                if (value.IndexOfAny(new char[] { '"', ',' }) != -1)
+                if (value.IndexOfAny(new char[] { '"', ',', '\r', '\n' }) != -1)
                     builder.AppendFormat("\"{0}\"", value.Replace("\"", "\"\""));
                 else
                     builder.Append(value);
@@ -125,19 +125,19 @@ namespace SelriVel.Office365AdminTool.Common
        
         public bool ReadRow(CsvRow row)
         {
-            // ReadLine returns null at the end of the stream. Reading stops at a blank line as
-            // well, so any rows after a blank line are never read.
+            // ReadLine returns null at the end of the stream. A blank line is a row of one empty
+            // value, as the writer writes it.
             row.LineText = ReadLine();
-            if (String.IsNullOrEmpty(row.LineText))
+            if (row.LineText == null)
                 return false;
             int pos = 0;
             int rows = 0;
-            while (pos < row.LineText.Length)
+            while (pos <= row.LineText.Length)
             {
                 string value;
 
                 // Special handling for quoted field
-                if (row.LineText[pos] == '"')
+                if (pos < row.LineText.Length && row.LineText[pos] == '"')
                 {
                     // Skip initial quote
                     pos++;
@@ -190,10 +190,12 @@ namespace SelriVel.Office365AdminTool.Common
                 // Eat up to and including next comma
                 while (pos < row.LineText.Length && row.LineText[pos] != ',')
                     pos++;
-                // A trailing comma ends the loop without adding an empty last field, so a,b,
-                // yields two values rather than three.
+                // The row ends at the end of the line; after a trailing comma the loop runs once
+                // more and adds the empty last field, so a,b, yields three values.
                 if (pos < row.LineText.Length)
                     pos++;
+                else
+                    break;
             }
             // Delete any unused items
             while (row.Count > rows)

@@ -228,7 +228,8 @@ namespace SelriVel.Office365AdminTool.Presenter.UserControls
             catch (Exception e)
             {
                 // Any exception, including one from creating the status file, ends the run with
-                // false and is not logged.
+                // false and is logged.
+                Common.Common.m_objLogger.Error(CLASS_NAME + "ReadCSVFromPath" + e.Message + e.StackTrace + "\n");
                 m_objOleDbDataAdapter = null;
                 m_objDataTable = null;
             }
@@ -236,7 +237,7 @@ namespace SelriVel.Office365AdminTool.Presenter.UserControls
             {
                 if (password != null)
                 {
-                    password.Flush();
+                    password.Close();
                 }
                 password = null;
             }
@@ -289,9 +290,9 @@ namespace SelriVel.Office365AdminTool.Presenter.UserControls
                     // it.
                     try
                     {
-                        // Fields are split on every comma. A quoted value that contains a comma
-                        // becomes two fields.
-                        col = row.Split(',');
+                        // Fields are split on every comma outside quotes. A quoted value that
+                        // contains a comma stays one field.
+                        col = System.Text.RegularExpressions.Regex.Split(row, ",(?=(?:[^\"]*\"[^\"]*\")*[^\"]*$)");
                         // The array is sized to the field count. A line with more than three
                         // fields makes the ItemArray assignment throw, so that line is logged and
                         // skipped. A line with fewer fields fills only the leading columns.

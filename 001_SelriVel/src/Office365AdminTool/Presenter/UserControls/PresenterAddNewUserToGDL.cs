@@ -95,7 +95,8 @@ namespace SelriVel.Office365AdminTool.Presenter.UserControls
                 index = 0;
                 try
                 {
-                    cells = line.Split(',');
+                    // Commas inside a quoted value belong to the value.
+                    cells = System.Text.RegularExpressions.Regex.Split(line, ",(?=(?:[^\"]*\"[^\"]*\")*[^\"]*$)");
                     rowInfo = new string[cells.Length];
                     foreach (string cell in cells)
                     {
@@ -208,13 +209,14 @@ namespace SelriVel.Office365AdminTool.Presenter.UserControls
             }
             catch (Exception exc)
             {
+                Common.Common.m_objLogger.Error(CLASS_NAME + "ReadCSVFromPath" + exc.Message + exc.StackTrace + "\n");
                 oleDAdapter = null;
                 dTable = null;
             }
             finally
             {
                 if (csv != null)
-                    csv.Flush();
+                    csv.Close();
                 csv = null;
             }
             return isSuccess;
