@@ -79,11 +79,12 @@ namespace SelriVel.Office365AdminTool.Presenter.UserControls
         /// <param name="f_strHTMLString"></param>
         internal Boolean AddDisclaimerToUser(String p_strRoleName, String f_strHTMLString)
         {
+            String m_strMethodName = "AddDisclaimerToUser";
             Boolean m_blnOK=false;
             try
             {
-               // The result of the model call is passed through; any exception there is also
-               // returned as false, with nothing logged.
+               // The result of the model call is passed through; any exception there is logged
+               // and returned as false.
                if(Common.Common.m_objModelForOffice365.AddDisclaimer(p_strRoleName,f_strHTMLString))
                {
                    m_blnOK=true;
@@ -95,6 +96,7 @@ namespace SelriVel.Office365AdminTool.Presenter.UserControls
             }
             catch (System.Exception EOBJ)
             {
+                Common.Common.m_objLogger.Error(CLASS_NAME + m_strMethodName + EOBJ.Message + EOBJ.StackTrace);
                 m_blnOK= false;
             }
             return m_blnOK;

@@ -127,8 +127,8 @@ namespace SelriVel.Office365AdminTool.Presenter.UserControls
 
         #region [ For Office 365 Back end code which helped to authenticate ]
         /// <summary>
-        /// Returns an empty string when authentication throws, so callers cannot tell a failure
-        /// from an empty result.
+        /// Returns the exception's message when authentication throws, so callers see the
+        /// failure; an empty string means signed in.
         /// </summary>
         public string AuthenticateUserAndPassWord()
         {
@@ -138,9 +138,9 @@ namespace SelriVel.Office365AdminTool.Presenter.UserControls
                 strAuth = m_objModelSignInCredential.AuthenticationOffice365();
 
             }
-            catch (Exception)
-            {                
-                
+            catch (Exception exc)
+            {
+                strAuth = exc.Message;
             }
             return strAuth;
         }
