@@ -4,6 +4,7 @@ using Redemption;
 using System.Diagnostics;
 using System.Threading;
 using System.Linq;
+using System.Globalization;
 
 namespace Office365Writer
 {
@@ -35,12 +36,12 @@ namespace Office365Writer
             try
             {
                 appointment = new Appointment(p_exchangeService);
-                // The converted properties may be null. Then no text fields are copied, yet they
-                // are still passed on to the save step.
+                // The converted properties may be null. Then no text fields are copied, and the
+                // save step gets empty properties (no attachments).
                 CalendarProperties objCalendarProperties = new CalendarProperties().convertRDOCalendarToCalendarProperties(p_attachmentSavePath, p_rdoAppointment);
                 if (objCalendarProperties != null)
                     saveCalendarProperties(appointment, objCalendarProperties);
-                return addRecurrenceAndAttachment(p_exchangeService, p_saveAppointmentInFolder, appointment, p_rdoAppointment, objCalendarProperties);
+                return addRecurrenceAndAttachment(p_exchangeService, p_saveAppointmentInFolder, appointment, p_rdoAppointment, objCalendarProperties ?? new CalendarProperties());
             }
             catch (Exception ex)
             {
@@ -303,7 +304,7 @@ namespace Office365Writer
                                         // Repeat dates use the "M/d/yyyy h:mm:ss tt" format, for
                                         // example "3/7/2014 9:00:00 AM". The first date supplies
                                         // the month and day.
-                                        yDate = DateTime.ParseExact(repeatDateList[0], "M/d/yyyy h:mm:ss tt", null);
+                                        yDate = DateTime.ParseExact(repeatDateList[0], "M/d/yyyy h:mm:ss tt", CultureInfo.InvariantCulture);
 
                                          office365Appointment.Recurrence = new Recurrence.YearlyPattern(startDate, returnMonth(yDate.Month), yDate.Day);
                                          office365Appointment.Recurrence.EndDate = endDate;
@@ -452,9 +453,9 @@ namespace Office365Writer
                 {
                     try
                     {
-                        // Both branches set true, so any item whose pattern can be fetched without
-                        // throwing is treated as recurring.
-                        if (p_rdoAppointment.GetRecurrencePattern().RecurrenceType == rdoRecurrenceType.olRecursDaily) isRecurring = true; else isRecurring = true;
+                        // A single item hands back a blank pattern, which reads as daily, so only
+                        // another type marks the item recurring.
+                        if (p_rdoAppointment.GetRecurrencePattern().RecurrenceType == rdoRecurrenceType.olRecursDaily) isRecurring = false; else isRecurring = true;
                     }
                     catch (Exception ex)
                     {
@@ -544,9 +545,9 @@ namespace Office365Writer
 
                             case rdoRecurrenceType.olRecursYearNth:
 
-                                // The interval here is counted in months, which
-                                // createcreateCustomYearlyNthAppointment divides by 12.
-                                if (rdoRecurrencePattern.Interval > 1)
+                                // The interval here is counted in months (12 for every year), and
+                                // createcreateCustomYearlyNthAppointment divides it by 12.
+                                if (rdoRecurrencePattern.Interval > 12)
                                 {
                                     boolIsSuccessfull = createcreateCustomYearlyNthAppointment(p_exchangeService, p_rdoAppointment, p_saveAppointmentInFolder, p_calendarProperties);
                                     new Email(m_Office365Engine).deleteAttachments(p_calendarProperties.ListOfAttachments);
@@ -695,13 +696,17 @@ namespace Office365Writer
                     {
                         var office365Appointment = new Appointment(p_exchangeService);
 
-                        if (!string.IsNullOrEmpty(p_calendarProperties.Body))
+                        if (!string.IsNullOrEmpty(p_calendarProperties.HTMLBody))
+                        {
+                            office365Appointment.Body = p_calendarProperties.HTMLBody;
+                        }
+                        else if (!string.IsNullOrEmpty(p_calendarProperties.Body))
                         {
                             office365Appointment.Body = p_calendarProperties.Body;
                         }
                         if (!string.IsNullOrEmpty(p_calendarProperties.Subject)) office365Appointment.Subject = p_calendarProperties.Subject;
                         if (!string.IsNullOrEmpty(p_calendarProperties.Location)) office365Appointment.Location = p_calendarProperties.Location;
-                        office365Appointment.Start = DateTime.ParseExact(repeatDateList[time], "M/d/yyyy h:mm:ss tt", null);
+                        office365Appointment.Start = DateTime.ParseExact(repeatDateList[time], "M/d/yyyy h:mm:ss tt", CultureInfo.InvariantCulture);
                         // When ENDDATETIME is MinValue, the end becomes midnight of the start
                         // date.
                         office365Appointment.End = new DateTime(office365Appointment.Start.Year, office365Appointment.Start.Month, office365Appointment.Start.Day, days.Hour, days.Minute, days.Second);
@@ -806,9 +811,8 @@ namespace Office365Writer
         }
 
         /// <summary>
-        /// Writes one copy per year for Interval years, Interval &gt; 1, each shifted by whole
-        /// years from the original. A Feb 29 start throws in a non-leap year and fails the whole
-        /// call.
+        /// Writes Interval copies, Interval &gt; 1, each Interval years after the one before. A
+        /// Feb 29 start throws in a non-leap year and fails the whole call.
         /// </summary>
         private bool createCustomAppointment(ExchangeService p_exchangeService, RDOAppointmentItem p_appointment, FolderId p_saveAppoinmentInFolder, CalendarProperties p_calendarProperties)
         {
@@ -824,8 +828,8 @@ namespace Office365Writer
 
                         if (!string.IsNullOrEmpty(p_appointment.Subject)) office365Appointment.Subject = p_appointment.Subject;
                         if (!string.IsNullOrEmpty(p_appointment.Location)) office365Appointment.Location = p_appointment.Location;
-                        office365Appointment.Start = new DateTime(p_appointment.Start.Year + time, p_appointment.Start.Month, p_appointment.Start.Day, p_appointment.Start.Hour, p_appointment.Start.Minute, p_appointment.Start.Second, p_appointment.Start.Millisecond);
-                        office365Appointment.End = new DateTime(p_appointment.End.Year + time, p_appointment.End.Month, p_appointment.End.Day, p_appointment.End.Hour, p_appointment.End.Minute, p_appointment.End.Second, p_appointment.End.Millisecond);
+                        office365Appointment.Start = new DateTime(p_appointment.Start.Year + (time * rdoRecurrencePattern.Interval), p_appointment.Start.Month, p_appointment.Start.Day, p_appointment.Start.Hour, p_appointment.Start.Minute, p_appointment.Start.Second, p_appointment.Start.Millisecond);
+                        office365Appointment.End = new DateTime(p_appointment.End.Year + (time * rdoRecurrencePattern.Interval), p_appointment.End.Month, p_appointment.End.Day, p_appointment.End.Hour, p_appointment.End.Minute, p_appointment.End.Second, p_appointment.End.Millisecond);
 
                         switch (p_appointment.BusyStatus)
                         {
@@ -859,13 +863,13 @@ namespace Office365Writer
                             }
                         }
 
-                        // Source importance 1 = High and 2 = Low. Any other value keeps the server
-                        // default.
+                        // Source importance 0 = Low and 2 = High. Any other value keeps the server
+                        // default (Normal).
                         switch (p_appointment.Importance)
                         {
-                            case (1): office365Appointment.Importance = Importance.High;
+                            case (0): office365Appointment.Importance = Importance.Low;
                                 break;
-                            case (2): office365Appointment.Importance = Importance.Low;
+                            case (2): office365Appointment.Importance = Importance.High;
                                 break;
 
                         }
@@ -1010,9 +1014,9 @@ namespace Office365Writer
 
                         switch (p_appointment.Importance)
                         {
-                            case (1): office365Appointment.Importance = Importance.High;
+                            case (0): office365Appointment.Importance = Importance.Low;
                                 break;
-                            case (2): office365Appointment.Importance = Importance.Low;
+                            case (2): office365Appointment.Importance = Importance.High;
                                 break;
 
                         }

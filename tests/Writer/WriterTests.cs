@@ -146,6 +146,17 @@ namespace Tests.Writer
             Assert.Equal("Monday,Wednesday", dicValues["Recurrence.DaysOfTheWeek"]);
             Assert.Equal("2", dicValues["Recurrence.Interval"]);
             Assert.Equal("2026-06-30T00:00:00", dicValues["Recurrence.EndDate"]);
+
+            // Dates the server cannot repeat are split into single items, under any culture, each with the HTML body.
+            System.Globalization.CultureInfo objCulture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            try
+            {
+                Assert.True(m_objEngine.saveCalendar(m_objService, Folder("Split", "IPF.Appointment"), new CalendarProperties { Subject = "Split", HTMLBody = "<p>Agenda</p>", STARTDATETIME = new DateTime(2026, 3, 7, 9, 0, 0), ENDDATETIME = new DateTime(2026, 3, 7, 10, 0, 0), Repeats = "1", RepeatUnit = "MD", dispRepeatDateList = "3/7/2026 9:00:00 AM,4/11/2026 9:00:00 AM" }));
+            }
+            finally { System.Threading.Thread.CurrentThread.CurrentCulture = objCulture; }
+            MailItem[] arrSplit = Tenant.Load(m_strTenant).FindMailbox(ADMIN).Folders.Single(f => f.DisplayName == "Split").Items.ToArray();
+            Assert.Equal(new[] { "2026-03-07T09:00:00 2026-03-07T10:00:00 <p>Agenda</p>", "2026-04-11T09:00:00 2026-04-11T10:00:00 <p>Agenda</p>" }, arrSplit.Select(i => i.Values["Start"] + " " + i.Values["End"] + " " + i.Values["Body"]));
         }
 
         [Fact]
@@ -166,6 +177,8 @@ namespace Tests.Writer
             fnSave("weekly", p => { p.RecurrenceType = rdoRecurrenceType.olRecursWeekly; p.DayOfWeekMask = 2 | 32; p.NoEndDate = true; });
             fnSave("monthly-nth", p => { p.RecurrenceType = rdoRecurrenceType.olRecursMonthNth; p.DayOfWeekMask = 4; p.Instance = 2; p.Occurrences = 12; });
             fnSave("yearly", p => { p.RecurrenceType = rdoRecurrenceType.olRecursYearly; p.MonthOfYear = 7; p.DayOfMonth = 4; p.PatternEndDate = new DateTime(4501, 1, 1); });
+            fnSave("yearly-nth", p => { p.RecurrenceType = rdoRecurrenceType.olRecursYearNth; p.Interval = 12; p.MonthOfYear = 3; p.DayOfWeekMask = 2; p.Instance = 2; p.Occurrences = 3; });
+            Assert.True(m_objEngine.saveCalendar(m_objService, objFolder, m_strTemp, new RDOAppointmentItem { Subject = "all-day", Start = dtStart.Date, End = dtStart.Date.AddDays(1), AllDayEvent = true }));
 
             Dictionary<string, Dictionary<string, string>> dicBySubject = Tenant.Load(m_strTenant).FindMailbox(ADMIN).Folders.Single(f => f.DisplayName == "Recurring").Items.ToDictionary(i => i.Values["Subject"], i => i.Values);
             Func<string, string, string> fnValue = (p_strSubject, p_strKey) => { string strValue; return dicBySubject[p_strSubject].TryGetValue("Recurrence" + p_strKey, out strValue) ? strValue : null; };
@@ -174,6 +187,15 @@ namespace Tests.Writer
             Assert.Equal(new[] { "Weekly", "Monday,Friday", "True" }, new[] { fnValue("weekly", ""), fnValue("weekly", ".DaysOfTheWeek"), fnValue("weekly", ".NeverEnds") });
             Assert.Equal(new[] { "RelativeMonthly", "Tuesday", "Second", "12" }, new[] { fnValue("monthly-nth", ""), fnValue("monthly-nth", ".DayOfTheWeek"), fnValue("monthly-nth", ".DayOfTheWeekIndex"), fnValue("monthly-nth", ".NumberOfOccurrences") });
             Assert.Equal(new[] { "Yearly", "July", "4", "True" }, new[] { fnValue("yearly", ""), fnValue("yearly", ".Month"), fnValue("yearly", ".DayOfMonth"), fnValue("yearly", ".NeverEnds") });
+            Assert.Equal(new[] { "RelativeYearly", "March", "Monday", "Second", "3" }, new[] { fnValue("yearly-nth", ""), fnValue("yearly-nth", ".Month"), fnValue("yearly-nth", ".DayOfTheWeek"), fnValue("yearly-nth", ".DayOfTheWeekIndex"), fnValue("yearly-nth", ".NumberOfOccurrences") });
+            Assert.Equal(new[] { "True", null }, new[] { dicBySubject["all-day"].ContainsKey("IsAllDayEvent") ? dicBySubject["all-day"]["IsAllDayEvent"] : "False", fnValue("all-day", "") });
+
+            // Every two years: copies two years apart, a high importance kept.
+            RDOAppointmentItem objBiennial = new RDOAppointmentItem { Subject = "biennial", Start = dtStart, End = dtStart.AddMinutes(30), Importance = 2 };
+            RDORecurrencePattern objYears = objBiennial.GetRecurrencePattern();
+            objYears.RecurrenceType = rdoRecurrenceType.olRecursYearly; objYears.Interval = 2; objYears.MonthOfYear = 3; objYears.DayOfMonth = 9; objYears.PatternStartDate = dtStart.Date;
+            Assert.True(m_objEngine.saveCalendar(m_objService, objFolder, m_strTemp, objBiennial));
+            Assert.Equal(new[] { "2026-03-09T09:00:00 High", "2028-03-09T09:00:00 High" }, Tenant.Load(m_strTenant).FindMailbox(ADMIN).Folders.Single(f => f.DisplayName == "Recurring").Items.Where(i => i.Values["Subject"] == "biennial").Select(i => i.Values["Start"] + " " + i.Values["Importance"]));
         }
 
         [Fact]
