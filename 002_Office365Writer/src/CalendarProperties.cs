@@ -149,9 +149,12 @@ namespace Office365Writer
                             }
                             catch { }
 
-                            // Characters that are invalid in file names are replaced with '_' so
-                            // SaveAsFile gets a valid path.
+                            // Characters that are invalid in file names are replaced with '_', in
+                            // the name and in the extension, so SaveAsFile gets a valid path inside
+                            // the save folder.
                             foreach (var item in Path.GetInvalidFileNameChars()) strFileName = strFileName.Replace(item, '_');
+                            if (strFileExtension != null)
+                                foreach (var item in Path.GetInvalidFileNameChars()) strFileExtension = strFileExtension.Replace(item, '_');
 
                             string strAttachmentFullPath = p_attachmentSavePath + "\\" + strFileName + "." + strFileExtension;
 
