@@ -367,14 +367,16 @@ namespace Office365Writer
                             try
                             {
                                 // When saving straight into the folder fails, the item is saved to
-                                // the default folder and then moved. A failure of that fallback
-                                // falls to the retry catch.
+                                // the default folder, unless an earlier attempt already saved it,
+                                // and then moved; the moved item is kept for the attachments. A
+                                // failure of that fallback falls to the retry catch.
                                 office365Appointment.Save(p_saveAppointmentInFolder);
                             }
                             catch (Exception ex)
                             {
-                                office365Appointment.Save();
-                                office365Appointment.Move(p_saveAppointmentInFolder);
+                                if (office365Appointment.Id == null)
+                                    office365Appointment.Save();
+                                office365Appointment = (Appointment)office365Appointment.Move(p_saveAppointmentInFolder) ?? office365Appointment;
                             }
 
                             if (p_calendarProperties.ListOfAttachments != null && p_calendarProperties.ListOfAttachments.Count > 0)
@@ -613,8 +615,9 @@ namespace Office365Writer
                             }
                             catch (Exception ex)
                             {
-                                office365Appointment.Save();
-                                office365Appointment.Move(p_saveAppointmentInFolder);
+                                if (office365Appointment.Id == null)
+                                    office365Appointment.Save();
+                                office365Appointment = (Appointment)office365Appointment.Move(p_saveAppointmentInFolder) ?? office365Appointment;
                             }
 
                             if (p_calendarProperties.ListOfAttachments != null && p_calendarProperties.ListOfAttachments.Count > 0)
@@ -753,8 +756,9 @@ namespace Office365Writer
                                     }
                                     catch (Exception ex)
                                     {
-                                        office365Appointment.Save();
-                                        office365Appointment.Move(p_saveAppointmentInFolder);
+                                        if (office365Appointment.Id == null)
+                                            office365Appointment.Save();
+                                        office365Appointment = (Appointment)office365Appointment.Move(p_saveAppointmentInFolder) ?? office365Appointment;
                                     }
 
                                     if (p_calendarProperties.ListOfAttachments != null && p_calendarProperties.ListOfAttachments.Count > 0)
@@ -893,8 +897,9 @@ namespace Office365Writer
                                     }
                                     catch (Exception ex)
                                     {
-                                        office365Appointment.Save();
-                                        office365Appointment.Move(p_saveAppoinmentInFolder);
+                                        if (office365Appointment.Id == null)
+                                            office365Appointment.Save();
+                                        office365Appointment = (Appointment)office365Appointment.Move(p_saveAppoinmentInFolder) ?? office365Appointment;
                                     }
 
                                     if (p_calendarProperties.ListOfAttachments != null && p_calendarProperties.ListOfAttachments.Count > 0)
@@ -1059,8 +1064,9 @@ namespace Office365Writer
                                     }
                                     catch (Exception ex)
                                     {
-                                        office365Appointment.Save();
-                                        office365Appointment.Move(p_saveAppoinmentInFolder);
+                                        if (office365Appointment.Id == null)
+                                            office365Appointment.Save();
+                                        office365Appointment = (Appointment)office365Appointment.Move(p_saveAppoinmentInFolder) ?? office365Appointment;
                                     }
 
                                     if (p_calendarProperties.ListOfAttachments != null && p_calendarProperties.ListOfAttachments.Count > 0)
