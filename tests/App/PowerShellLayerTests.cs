@@ -71,6 +71,9 @@ namespace Tests.App
             ModelForOffice365Shell objRefused = new ModelForOffice365Shell();
             Assert.True(objRefused.ValidateUserNameAndPassWord(ADMIN, "wrong"));
             Assert.Contains("Access is denied", objRefused.AuthenticationOffice365());
+            // A password that can't be read is a failed sign-in, not an empty (successful) answer.
+            Assert.NotEqual("", new Office365ShellManager(ADMIN, null).AuthenticationOffice365());
+            Assert.NotEqual("", new ModelForOffice365Shell(ADMIN, null).AuthenticationOffice365());
 
             // The MSOnline side refuses the same credential, through the failure event.
             Assert.Null(objRefused.GetAllUsersInfo());

@@ -137,7 +137,7 @@ namespace SelriVel.WindowPowerShellCMDLetManager
                 // A new SecureString is built on every call, replacing the one held before.
                 m_objSecurityPassWord = new SecureString();
 
-                // A null password throws here and is caught below, so the method returns an empty
+                // A null password throws here and is caught below, so the method returns its
                 // message.
                 foreach (char l_chCharacter in this.m_strPassword)
                 {
@@ -165,8 +165,9 @@ namespace SelriVel.WindowPowerShellCMDLetManager
             catch (Exception er)
             {
                 CommonMethodHolder.LogWriter.MethodLoggerWithClassName(l_strMethodName, CLASS_NAME, er);
-                // The value is still empty here, so a failure in this block is only visible in the
-                // log.
+                // A failure in this block comes back as its message, as one in
+                // CreatePowershellCMDSnapIn does.
+                l_strErrorMessage = er.Message;
                 return l_strErrorMessage;
             }
             return l_strErrorMessage;

@@ -237,11 +237,10 @@ namespace SelriVel.Office365AdminTool.Model
 
 
             }
-            catch (Exception)
+            catch (Exception er)
             {
-                // Any exception returns an empty string, which callers cannot tell apart from
-                // success.
-                return "";
+                // Any exception returns its message, so callers see the sign-in fail.
+                return er.Message;
             }
 
             return string.Empty;
