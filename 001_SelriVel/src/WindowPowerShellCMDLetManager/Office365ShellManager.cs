@@ -243,9 +243,10 @@ namespace SelriVel.WindowPowerShellCMDLetManager
                         Collection<object> l_errorCollection = pipeline.Error.ReadToEnd();
 
                         //To Check Any Error Happens On Execution.
-                        if (l_errorCollection.Count > 0 && l_PSCommand == l_objGetResult)
+                        if (l_errorCollection.Count > 0)
                         {
-                            // Only the first error is returned; any others are dropped.
+                            // A failed connect stops here with its own error. Only the first error
+                            // is returned; any others are dropped.
                             l_strErrorMessage = l_errorCollection[0].ToString();
                             return l_strErrorMessage;
                         }
@@ -444,9 +445,11 @@ namespace SelriVel.WindowPowerShellCMDLetManager
             #endregion Variables Holder.
             try
             {
-                // This opens its own runspace on the stored remote connection.
+                // This opens its own runspace on the stored remote connection and closes it at the
+                // end.
                 Runspace runspace = RunspaceFactory.CreateRunspace(m_objRemoteServerConnection);
                 runspace.Open();
+                using (runspace)
                 using (PowerShell PowerShellInstance = PowerShell.Create())
                 {
                     PowerShellInstance.Runspace = runspace;
@@ -481,8 +484,8 @@ namespace SelriVel.WindowPowerShellCMDLetManager
             catch (Exception er)
             {
                 CommonMethodHolder.LogWriter.MethodLoggerWithClassName(l_strMethodName, CLASS_NAME, er);
+                return false;
             }
-            // Always returns true, even when the catch ran.
             return true;
         }
 
@@ -497,7 +500,9 @@ namespace SelriVel.WindowPowerShellCMDLetManager
             try
             {
                 // Fills the runspace and m_PowerShellSnapIn fields that the mailbox, contact,
-                // statistics and disclaimer methods use.
+                // statistics and disclaimer methods use, closing the session of an earlier call.
+                if (m_PowerShellSnapIn != null)
+                    CloseRunSpace();
                 runspace = RunspaceFactory.CreateRunspace(m_objRemoteServerConnection);
                 runspace.Open();
                 m_PowerShellSnapIn = PowerShell.Create();
@@ -581,8 +586,9 @@ namespace SelriVel.WindowPowerShellCMDLetManager
             }
             catch (Exception rule_Create)
             {
-                // Any failure, including a partial one after rules were disabled, is reported only
-                // as false and is not logged.
+                // Any failure, including a partial one after rules were disabled, is logged and
+                // reported as false.
+                CommonMethodHolder.LogWriter.MethodLoggerWithClassName("AddDisclaimer", CLASS_NAME, rule_Create);
                 l_bReturn = false; ;
             }
             return l_bReturn;

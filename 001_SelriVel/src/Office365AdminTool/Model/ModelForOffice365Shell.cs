@@ -103,9 +103,8 @@ namespace SelriVel.Office365AdminTool.Model
             // ValidateUserNameAndPassWord must set them before that call.
             m_objOffice365Shell = new Office365ShellManager(m_strO365UserName, m_strO365UserPassword);
 
-            // Only this constructor subscribes to the shell manager's failure event. An instance
-            // made with the parameterized constructor never raises OnFailInReadingUserInfo and
-            // never fills m_strErrorWhileReadingOnlineUser.
+            // The failure handler raises OnFailInReadingUserInfo and fills
+            // m_strErrorWhileReadingOnlineUser; both constructors attach it.
             m_objOffice365Shell.OnFailInReadingUserInfo += new Office365ShellManager.dOnFailInReadingUserInfo(m_objOffice365Shell_OnFailInReadingUserInfo);
         }
         /// <summary>
@@ -157,8 +156,8 @@ namespace SelriVel.Office365AdminTool.Model
 
             m_strO365UserName = p_strO365UserName;
             m_strO365UserPassword = p_strO365UserPassword;
-            // No failure handler is attached here, unlike the default constructor.
             m_objOffice365Shell = new Office365ShellManager(m_strO365UserName, m_strO365UserPassword);
+            m_objOffice365Shell.OnFailInReadingUserInfo += new Office365ShellManager.dOnFailInReadingUserInfo(m_objOffice365Shell_OnFailInReadingUserInfo);
 
           
            
