@@ -137,7 +137,7 @@ namespace SelriVel.WindowPowerShellCMDLetManager
                 // A new SecureString is built on every call, replacing the one held before.
                 m_objSecurityPassWord = new SecureString();
 
-                // A null password throws here and is caught below, so the method returns an empty
+                // A null password throws here and is caught below, so the method returns its
                 // message.
                 foreach (char l_chCharacter in this.m_strPassword)
                 {
@@ -165,8 +165,9 @@ namespace SelriVel.WindowPowerShellCMDLetManager
             catch (Exception er)
             {
                 CommonMethodHolder.LogWriter.MethodLoggerWithClassName(l_strMethodName, CLASS_NAME, er);
-                // The value is still empty here, so a failure in this block is only visible in the
-                // log.
+                // A failure in this block comes back as its message, as one in
+                // CreatePowershellCMDSnapIn does.
+                l_strErrorMessage = er.Message;
                 return l_strErrorMessage;
             }
             return l_strErrorMessage;
@@ -242,9 +243,10 @@ namespace SelriVel.WindowPowerShellCMDLetManager
                         Collection<object> l_errorCollection = pipeline.Error.ReadToEnd();
 
                         //To Check Any Error Happens On Execution.
-                        if (l_errorCollection.Count > 0 && l_PSCommand == l_objGetResult)
+                        if (l_errorCollection.Count > 0)
                         {
-                            // Only the first error is returned; any others are dropped.
+                            // A failed connect stops here with its own error. Only the first error
+                            // is returned; any others are dropped.
                             l_strErrorMessage = l_errorCollection[0].ToString();
                             return l_strErrorMessage;
                         }
@@ -443,9 +445,11 @@ namespace SelriVel.WindowPowerShellCMDLetManager
             #endregion Variables Holder.
             try
             {
-                // This opens its own runspace on the stored remote connection.
+                // This opens its own runspace on the stored remote connection and closes it at the
+                // end.
                 Runspace runspace = RunspaceFactory.CreateRunspace(m_objRemoteServerConnection);
                 runspace.Open();
+                using (runspace)
                 using (PowerShell PowerShellInstance = PowerShell.Create())
                 {
                     PowerShellInstance.Runspace = runspace;
@@ -480,8 +484,8 @@ namespace SelriVel.WindowPowerShellCMDLetManager
             catch (Exception er)
             {
                 CommonMethodHolder.LogWriter.MethodLoggerWithClassName(l_strMethodName, CLASS_NAME, er);
+                return false;
             }
-            // Always returns true, even when the catch ran.
             return true;
         }
 
@@ -496,7 +500,9 @@ namespace SelriVel.WindowPowerShellCMDLetManager
             try
             {
                 // Fills the runspace and m_PowerShellSnapIn fields that the mailbox, contact,
-                // statistics and disclaimer methods use.
+                // statistics and disclaimer methods use, closing the session of an earlier call.
+                if (m_PowerShellSnapIn != null)
+                    CloseRunSpace();
                 runspace = RunspaceFactory.CreateRunspace(m_objRemoteServerConnection);
                 runspace.Open();
                 m_PowerShellSnapIn = PowerShell.Create();
@@ -580,8 +586,9 @@ namespace SelriVel.WindowPowerShellCMDLetManager
             }
             catch (Exception rule_Create)
             {
-                // Any failure, including a partial one after rules were disabled, is reported only
-                // as false and is not logged.
+                // Any failure, including a partial one after rules were disabled, is logged and
+                // reported as false.
+                CommonMethodHolder.LogWriter.MethodLoggerWithClassName("AddDisclaimer", CLASS_NAME, rule_Create);
                 l_bReturn = false; ;
             }
             return l_bReturn;
