@@ -32,6 +32,10 @@ namespace Tests.App
                 ui.Find<TextBox>("txtSearch").Text = "jo";
                 ui.Click("btnSearch");
                 Assert.Equal(new[] { "John Smith" }, Column(ui, 1));
+                // A second search looks in the whole list, not in the first one's rows.
+                ui.Find<TextBox>("txtSearch").Text = "ma";
+                ui.Click("btnSearch");
+                Assert.Equal(new[] { "Maria Garcia" }, Column(ui, 1));
                 ui.Find<TextBox>("txtSearch").Text = "Smith";
                 ui.Click("btnSearch");
                 Assert.Equal(COMMONMESSAGE.MESSAGE_NO_SEARCH_RESULT_FOUND, ui.Dialogs.Last());

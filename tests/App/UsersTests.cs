@@ -71,6 +71,10 @@ namespace Tests.App
                 int[] arrWidths = objGrid.Columns.Cast<DataGridViewColumn>().Select(c => c.Width).ToArray();
                 Assert.InRange(arrWidths.Sum(), objGrid.ClientSize.Width - 20, objGrid.ClientSize.Width);
                 Assert.InRange(arrWidths[4] * 25.0 / arrWidths[1], 44, 46);
+                // A second search looks in the whole book, not in the first one's rows.
+                ui.Find<TextBox>("txtSearch").Text = "jo";
+                ui.Click("btnSearch");
+                Assert.Equal(new[] { "john.smith@contoso.onmicrosoft.com" }, Column(ui, 4));
                 ui.Find<TextBox>("txtSearch").Text = "Smith";
                 ui.Click("btnSearch");
                 Assert.Equal(COMMONMESSAGE.MESSAGE_NO_SEARCH_RESULT_FOUND, ui.Dialogs.Last());
@@ -114,6 +118,16 @@ namespace Tests.App
                 Assert.True(ui.Pump(() => ui.View<AddNewUserToGDL>() != null));
                 Assert.False(ui.Find<TextBox>("txtUserPrincipalName").ReadOnly);
                 Assert.Equal("", ui.Find<TextBox>("txtUserPrincipalName").Text);
+
+                // The admin's password changed meanwhile: the read fails, its error shows and the
+                // home screen is released.
+                ui.Click("btnHome");
+                Tenant.Current.FindUser(UiTest.ADMIN).Password = "Changed1!";
+                ui.Click(BTN_ADDRESS_BOOK);
+                CMDLetsSupport objHome = ui.View<CMDLetsSupport>();
+                Assert.True(ui.Pump(() => !objHome.BOOL_GLOBAL_EVENTS_IN_PROGRESS, 60000));
+                Assert.Equal(COMMONMESSAGE.MESSAGE_MAILBOX_FETCH_ERROR, ui.Dialogs.Last());
+                Assert.False(objHome.Controls.Find("progressBarFetch", true)[0].Visible);
             }
         }
 

@@ -135,16 +135,21 @@ namespace SelriVel.Office365AdminTool.Presenter.UserControls
             try
             {
                 // Null results mean GetAllUsersInfo returned nothing or DoWork failed. In that
-                // case the grid is left unchanged and OnSuccessFetchMailBox is not raised.
+                // case the grid is left unchanged and OnSuccessFetchMailBox is raised with false.
                 if (m_objMailresults == null)
                 {
                     m_objViewGlobalAddressBook.m_flagSuccessToFetchMailBox = false;
+                    if (OnSuccessFetchMailBox != null)
+                    {
+                        OnSuccessFetchMailBox(false);
+                    }
                 }
                 else
                 {
                     // Keeps a second reference to the full table before AddDataTableToGrid can
                     // repoint m_objMailBoxInfoDataTable to search results.
-                    // ShowOriginalResultsDataTable restores the grid from this reference.
+                    // ShowOriginalResultsDataTable restores the grid from this reference, and
+                    // SerachResultsFromDataTable searches it.
                     m_objMailBoxInfoDataTableMaintainer = m_objMailBoxInfoDataTable;
                     AddDataTableToGrid(ref m_objMailBoxInfoDataTable);
                     if (OnSuccessFetchMailBox != null)
@@ -171,6 +176,8 @@ namespace SelriVel.Office365AdminTool.Presenter.UserControls
                 // asks for, and each cell's value is pulled through CellValueNeeded.
                 m_objViewGlobalAddressBook.SearchUserdataGridView.VirtualMode = true;
                 m_objViewGlobalAddressBook.SearchUserdataGridView.RowCount = p_objDataTableToAdd.Rows.Count;
+                // Detached first, so that every rebind leaves the handler attached once.
+                m_objViewGlobalAddressBook.SearchUserdataGridView.CellValueNeeded -= new DataGridViewCellValueEventHandler(SearchUserdataGridView_CellValueNeeded);
                 m_objViewGlobalAddressBook.SearchUserdataGridView.CellValueNeeded += new DataGridViewCellValueEventHandler(SearchUserdataGridView_CellValueNeeded);
                 try
                 {
@@ -524,13 +531,12 @@ namespace SelriVel.Office365AdminTool.Presenter.UserControls
                 // gives "[FirstName] like '%'".
                 pr_strExpression = string.Format("[FirstName] like '{0}%'", EscapeLikeValue(f_strPatternToSearch)); 
 
-                // Select runs on whatever table the grid currently shows. After one search this is
-                // the filtered subset, so a second search narrows that subset until
-                // ShowOriginalResultsDataTable puts the full table back.
-                f_AriSearchRes = m_objMailBoxInfoDataTable.Select(pr_strExpression);
+                // Select runs on the full table kept when loading finished, not on the table the
+                // grid shows, so a second search is not narrowed to the first one's results.
+                f_AriSearchRes = m_objMailBoxInfoDataTableMaintainer.Select(pr_strExpression);
                 // Clone copies only the schema. ImportRow then copies the matching rows, so the
                 // table being searched is never changed by a search.
-                f_dtbToShowSearchRes = m_objMailBoxInfoDataTable.Clone();
+                f_dtbToShowSearchRes = m_objMailBoxInfoDataTableMaintainer.Clone();
 
                 if (f_AriSearchRes.Length == 0)
                 {
@@ -581,12 +587,14 @@ namespace SelriVel.Office365AdminTool.Presenter.UserControls
 
         /// <summary>
         /// Rebinds the grid to the full table saved when loading finished. Before any load has
-        /// completed that reference is null.
+        /// completed that reference is null: then the grid is left as it is and false returned.
         /// </summary>
         internal bool ShowOriginalResultsDataTable()
         {
             try
             {
+                if (m_objMailBoxInfoDataTableMaintainer == null)
+                    return false;
                 AddDataTableToGrid(ref m_objMailBoxInfoDataTableMaintainer);
             }
             catch (Exception ex)

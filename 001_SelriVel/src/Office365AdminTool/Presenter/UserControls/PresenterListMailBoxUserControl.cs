@@ -146,6 +146,7 @@ namespace SelriVel.Office365AdminTool.Presenter.UserControls
                 // worker and never pile up on one instance.
                 CreateBGWorkerToFetchMailBoxes();
                 m_objBGWorkerGetMailBoxes.RunWorkerAsync(this);
+                m_blnSucceess = true;
             }
             catch (System.Exception expObj)
             {
@@ -189,8 +190,8 @@ namespace SelriVel.Office365AdminTool.Presenter.UserControls
                 else
                 {
 
-                    // The completed table is kept as the unfiltered copy that
-                    // ShowOriginalResultsDataTable brings back after a search.
+                    // The completed table is kept as the unfiltered copy that searches filter and
+                    // that ShowOriginalResultsDataTable brings back after a search.
                     m_objSearchInfoDataTableReultMaintainer = this.m_objMailBoxInfoDataTable;
                     this.AddDataTableToGrid(ref this.m_objMailBoxInfoDataTable);
                     if (OnSuccessFetchMailBox != null)
@@ -305,11 +306,12 @@ namespace SelriVel.Office365AdminTool.Presenter.UserControls
                                 m_objMailBoxTableRow[3] = m_objMailBoxInfoMaintainer.USER_QUOTA;
 
                                 //LastLogonTime
+                                // A mailbox never logged on to has no time, and its cell stays empty.
                                 if (m_objMailboxStatistics.Properties["LastLogonTime"].Value != null)
+                                {
                                     m_objMailBoxInfoMaintainer.LAST_LOG_ON_TIME = (DateTime)m_objMailboxStatistics.Properties["LastLogonTime"].Value;
-                                else
-                                    m_objMailBoxInfoMaintainer.LAST_LOG_ON_TIME = System.DateTime.Today;
-                                m_objMailBoxTableRow[4] = m_objMailBoxInfoMaintainer.LAST_LOG_ON_TIME;
+                                    m_objMailBoxTableRow[4] = m_objMailBoxInfoMaintainer.LAST_LOG_ON_TIME;
+                                }
 
                                 //ADD ROW TO DATATABLE.
                                 m_objMailBoxInfoDataTable.Rows.Add(m_objMailBoxTableRow);
@@ -486,10 +488,12 @@ namespace SelriVel.Office365AdminTool.Presenter.UserControls
                 // The typed text is escaped first so that wildcard, bracket and quote characters
                 // match literally; the trailing % makes this a starts-with match on the full name.
                 m_strFilter = string.Format("[Full Name] like '{0}%'", EscapeFilterValue(f_strPatternToSearch));
-                m_objRow = m_objMailBoxInfoDataTable.Select(m_strFilter);
+                // The full list saved on completion is searched, not the table shown, so a second
+                // search is not narrowed to the first one's results.
+                m_objRow = m_objSearchInfoDataTableReultMaintainer.Select(m_strFilter);
                 // Clone copies only the columns, so matching rows are imported into an empty table
                 // of the same shape.
-                m_objSearchTable = m_objMailBoxInfoDataTable.Clone();
+                m_objSearchTable = m_objSearchInfoDataTableReultMaintainer.Clone();
                 //COPY IT TO THE NEW TABLE
                 if (m_objRow.Length == 0)
                 {
@@ -503,7 +507,7 @@ namespace SelriVel.Office365AdminTool.Presenter.UserControls
                         m_objSearchTable.ImportRow(eachRow);
                     }
                     // This replaces the current table with the filtered one; the full list stays
-                    // reachable only through the copy saved on completion.
+                    // in the copy saved on completion.
                     this.AddDataTableToGrid(ref m_objSearchTable);
                     m_blnResult = true;
                 }
@@ -559,6 +563,9 @@ namespace SelriVel.Office365AdminTool.Presenter.UserControls
         {
             try
             {
+                // Before the first fetch completes there is no full list: the grid stays as it is.
+                if (m_objSearchInfoDataTableReultMaintainer == null)
+                    return false;
                 this.AddDataTableToGrid(ref this.m_objSearchInfoDataTableReultMaintainer);
             }
             catch (System.Exception EOBJ)
@@ -578,13 +585,14 @@ namespace SelriVel.Office365AdminTool.Presenter.UserControls
                 // The data source is cleared first because virtual mode with a row count cannot be
                 // set while the grid is bound.
                 m_objViewListMailBoxUserControl.SearchUserdataGridView.DataSource = null;
-                // From here on the shown table is the one CellValueNeeded reads from and the one
-                // that later searches filter.
+                // From here on the shown table is the one CellValueNeeded reads from.
                 this.m_objMailBoxInfoDataTable = p_objDataTableToAdd;
                 m_objViewListMailBoxUserControl.SearchUserdataGridView.VirtualMode = true;
                 m_objViewListMailBoxUserControl.SearchUserdataGridView.RowCount = p_objDataTableToAdd.Rows.Count;
-                // A new handler is attached on every call, so after several loads or searches the
-                // same lookup runs once per attachment for each cell.
+                // Detached first, so that after several loads or searches the handler is attached
+                // once and each cell is looked up once.
+                m_objViewListMailBoxUserControl.SearchUserdataGridView.CellValueNeeded
+                    -= new DataGridViewCellValueEventHandler(SearchUserdataGridView_CellValueNeeded);
                 m_objViewListMailBoxUserControl.SearchUserdataGridView.CellValueNeeded
                     += new DataGridViewCellValueEventHandler(SearchUserdataGridView_CellValueNeeded);
                 try

@@ -220,7 +220,7 @@ namespace SelriVel.Office365AdminTool.View.Forms
 
         void m_objViewMgr_OnSuccessToFetchMailBox(OnSuccessToFetchMailBoxEventsArgs p_objOnSuccessToFetchMailBoxes)
         {
-            // A failed fetch is ignored here.
+            // A failed fetch (its error already shown) keeps the home screen and releases it.
             if (p_objOnSuccessToFetchMailBoxes.FLAG_SUCCESS_TO_FETCH)
             {
 
@@ -249,8 +249,11 @@ namespace SelriVel.Office365AdminTool.View.Forms
                 }
 
             }
-            else
+            else if (m_objViewMgr.HT_VIEW_MAINTAINER.Contains(VIEW_TYPE_NAME.CMDLetsSupport))
             {
+                View.UserControls.CMDLetsSupport objHome = m_objViewMgr.HT_VIEW_MAINTAINER[VIEW_TYPE_NAME.CMDLetsSupport] as View.UserControls.CMDLetsSupport;
+                objHome.SetProgressBarVisibility(false);
+                objHome.BOOL_GLOBAL_EVENTS_IN_PROGRESS = false;
             }
         }
 
