@@ -339,10 +339,9 @@ namespace SelriVel.Office365AdminTool.View.Forms
                 res = DevComponents.DotNetBar.MessageBoxEx.Show(COMMONMESSAGE.MESSAGE_MAIN_FORM_CLOSE, COMMONMESSAGE.MESSAGE_CAPTION, MessageBoxButtons.YesNo, MessageBoxIcon.Error);
                 if (res.Equals(DialogResult.Yes))
                 {
-                    // The PowerShell runspace is closed before the form is disposed, so the
-                    // session ends with the application.
+                    // The PowerShell runspace is closed before the form closes, so the session
+                    // ends with the application; the close itself then disposes the form.
                     Common.Common.m_objModelForOffice365.CloseRunSpace();
-                    this.Dispose();
                 }
                 else
                 {
