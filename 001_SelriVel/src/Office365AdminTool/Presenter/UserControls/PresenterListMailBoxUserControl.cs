@@ -607,7 +607,9 @@ namespace SelriVel.Office365AdminTool.Presenter.UserControls
                     m_objViewListMailBoxUserControl.SearchUserdataGridView.Columns[0].Width = 18;
                     m_objViewListMailBoxUserControl.SearchUserdataGridView.Columns[0].HeaderText = "";
                 }
-
+                // Redrawn from the new table: a search with as many rows as the last one leaves
+                // the row count as it was, which by itself repaints nothing.
+                m_objViewListMailBoxUserControl.SearchUserdataGridView.Refresh();
             }
             catch (System.Exception EOBJ)
             {
