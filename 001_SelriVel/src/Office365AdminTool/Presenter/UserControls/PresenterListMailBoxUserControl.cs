@@ -354,7 +354,13 @@ namespace SelriVel.Office365AdminTool.Presenter.UserControls
             }
             catch (System.Exception expObj)
             {
-
+                // A failed query is told as the else branch above tells it, and completion
+                // shows no list.
+                m_objMailresults = null;
+                if (OnFailToFetchMailBox != null)
+                    OnFailToFetchMailBox(false);
+                if (OnProgressChanged != null)
+                    OnProgressChanged(100);
             }
         }
 
