@@ -96,6 +96,22 @@ namespace Tests.App
                 Assert.Contains("Cheers, Ada Admin", Signature(objTenant, "admin"));
                 Assert.Contains("Kind regards John of Sales", Signature(objTenant, "john.smith"));
                 Assert.Contains("Kind regards Maria of Finance", Signature(objTenant, "maria.garcia"));
+
+                // A bold word and an inserted field reach the signature, and the editor keeps the bold.
+                objText.Text = "Best regards ";
+                objEditor.Select(0, 4);
+                objEditor.SelectionFont = new System.Drawing.Font(objEditor.Font, System.Drawing.FontStyle.Bold);
+                ui.Find<ListBox>("listboxMacro").SelectedItem = "First Name";
+                Save(ui, COMMONMESSAGE.MESSAGE_SIGNATURE_APPLIED_SUCCESSFULLY_TO_CURRENT);
+                Assert.Matches("<(b|strong)>Best</(b|strong)> regards Ada", Signature(Tenant.Load(ui.TenantFile), "admin"));
+                objEditor.Select(0, 4);
+                Assert.True(objEditor.SelectionFont.Bold);
+
+                // A user without a mailbox gets no signature, and apply to all says so.
+                Tenant.Current.Users.Add(new TenantUser { UserPrincipalName = "nomail@contoso.onmicrosoft.com", FirstName = "No" });
+                ui.Find<RadioButton>("radioButtonApplyToAll").Checked = true;
+                Save(ui, COMMONMESSAGE.MESSAGE_PROBLEM_IN_ADDING_SIGNATURE);
+                Assert.Contains("regards John", Signature(Tenant.Load(ui.TenantFile), "john.smith"));
             }
         }
 

@@ -128,9 +128,8 @@ namespace SelriVel.Office365AdminTool.Presenter.UserControls
             }
 
             /// <summary>
-            /// Converts each stored RTF signature to HTML and applies it to that user. The flag
-            /// only reflects the last user processed, so a failure on an earlier user is logged but
-            /// can be hidden by a later success.
+            /// Converts each stored RTF signature to HTML and applies it to that user. The flag is
+            /// true only when there was a user and every user got the signature.
             /// </summary>
             public string RtfToHtmlConverter(ref bool p_bSigAppliedSuccess)
             {
@@ -141,20 +140,22 @@ namespace SelriVel.Office365AdminTool.Presenter.UserControls
                 try
                 {
                     MarkupConverter.MarkupConverter strHTMLValue = new MarkupConverter.MarkupConverter();
+                    p_bSigAppliedSuccess = m_objHashTable.Count > 0;
 
                     foreach (DictionaryEntry entry in m_objHashTable)
                     {
                         strHTMLString = strHTMLValue.ConvertRtfToHtml(entry.Value.ToString());
-                        p_bSigAppliedSuccess = AddSignatureToUser(entry.Key.ToString(), strHTMLString);
 
-                        if (!p_bSigAppliedSuccess)
+                        if (!AddSignatureToUser(entry.Key.ToString(), strHTMLString))
                         {
+                            p_bSigAppliedSuccess = false;
                             Common.Common.m_objLogger.Error(CLASS_NAME + STR_METHODNAME + "Unable To Add Signature" + entry.Key.ToString());
                         }
                     }
                 }
                 catch (Exception Exception)
                 {
+                    p_bSigAppliedSuccess = false;
                     Common.Common.m_objLogger.Error(CLASS_NAME + STR_METHODNAME + Exception.Message +
                         Exception.StackTrace);
                 }
@@ -342,37 +343,38 @@ namespace SelriVel.Office365AdminTool.Presenter.UserControls
                     try
                     {
                         // Placeholders are plain literal text inside the RTF, replaced in this
-                        // fixed order. Later placeholders also match inside values already
-                        // inserted. For example, a Department value that contains the word
-                        // "Country" is itself replaced by the Country step that follows.
+                        // fixed order by values whose backslashes and braces are escaped for RTF.
+                        // Later placeholders also match inside values already inserted. For
+                        // example, a Department value that contains the word "Country" is itself
+                        // replaced by the Country step that follows.
                         if (p_strRTFTextValue.Contains("First Name"))
                         {
                             // Empty First Name and Last Name become a single space, while the
                             // other placeholders become empty text. This likely keeps the words
                             // around a name apart.
                             if (!m_objDataRow["FirstName"].ToString().Equals(""))
-                                p_strRTFTextValue = p_strRTFTextValue.Replace("First Name", m_objDataRow["FirstName"].ToString());
+                                p_strRTFTextValue = p_strRTFTextValue.Replace("First Name", m_objDataRow["FirstName"].ToString().Replace("\\", "\\\\").Replace("{", "\\{").Replace("}", "\\}"));
                             else
                                 p_strRTFTextValue = p_strRTFTextValue.Replace("First Name", " ");
                         }
                         if (p_strRTFTextValue.Contains("Last Name"))
                         {
                             if (!m_objDataRow["LastName"].ToString().Equals(""))
-                                p_strRTFTextValue = p_strRTFTextValue.Replace("Last Name", m_objDataRow["LastName"].ToString());
+                                p_strRTFTextValue = p_strRTFTextValue.Replace("Last Name", m_objDataRow["LastName"].ToString().Replace("\\", "\\\\").Replace("{", "\\{").Replace("}", "\\}"));
                             else
                                 p_strRTFTextValue = p_strRTFTextValue.Replace("Last Name", " ");
                         }
                         if (p_strRTFTextValue.Contains("Display Name"))
                         {
                             if (!m_objDataRow["DisplayName"].ToString().Equals(""))
-                                p_strRTFTextValue = p_strRTFTextValue.Replace("Display Name", m_objDataRow["DisplayName"].ToString());
+                                p_strRTFTextValue = p_strRTFTextValue.Replace("Display Name", m_objDataRow["DisplayName"].ToString().Replace("\\", "\\\\").Replace("{", "\\{").Replace("}", "\\}"));
                             else
                                 p_strRTFTextValue = p_strRTFTextValue.Replace("Display Name", "");
                         }
                         if (p_strRTFTextValue.Contains("Email Id"))
                         {
                             if (!m_objDataRow["UserPrincipalName"].ToString().Equals(""))
-                                p_strRTFTextValue = p_strRTFTextValue.Replace("Email Id", m_objDataRow["UserPrincipalName"].ToString());
+                                p_strRTFTextValue = p_strRTFTextValue.Replace("Email Id", m_objDataRow["UserPrincipalName"].ToString().Replace("\\", "\\\\").Replace("{", "\\{").Replace("}", "\\}"));
                             else
                                 p_strRTFTextValue = p_strRTFTextValue.Replace("Email Id", "");
                         }
@@ -381,14 +383,14 @@ namespace SelriVel.Office365AdminTool.Presenter.UserControls
                         if (p_strRTFTextValue.Contains("Department"))
                         {
                             if (!m_objDataRow["Department"].ToString().Equals(""))
-                                p_strRTFTextValue = p_strRTFTextValue.Replace("Department", m_objDataRow["Department"].ToString());
+                                p_strRTFTextValue = p_strRTFTextValue.Replace("Department", m_objDataRow["Department"].ToString().Replace("\\", "\\\\").Replace("{", "\\{").Replace("}", "\\}"));
                             else
                                 p_strRTFTextValue = p_strRTFTextValue.Replace("Department", "");
                         }
                         if (p_strRTFTextValue.Contains("Country"))
                         {
                             if (!m_objDataRow["Country"].ToString().Equals(""))
-                                p_strRTFTextValue = p_strRTFTextValue.Replace("Country", m_objDataRow["Country"].ToString());
+                                p_strRTFTextValue = p_strRTFTextValue.Replace("Country", m_objDataRow["Country"].ToString().Replace("\\", "\\\\").Replace("{", "\\{").Replace("}", "\\}"));
                             else
                                 p_strRTFTextValue = p_strRTFTextValue.Replace("Country", "");
                         }

@@ -130,10 +130,10 @@ namespace SelriVel.Office365AdminTool.View.UserControls
                 string strListMacroItem = listboxMacro.SelectedItem.ToString();
                 // The check looks for the bare field name, not the braced one, so typing "Country"
                 // as plain text also blocks inserting {Country}. Each field is added at most once,
-                // at the end of the text.
+                // at the end of the text, which keeps its formatting.
                 if (!SignatureRichTextBox.Text.Contains(strListMacroItem))
                 {
-                    SignatureRichTextBox.Text = SignatureRichTextBox.Text + "{" + strListMacroItem + "}";
+                    SignatureRichTextBox.AppendCompanyLogoToRTBOX("{" + strListMacroItem + "}");
                 }
             }
             catch (Exception ex)
@@ -274,16 +274,22 @@ namespace SelriVel.Office365AdminTool.View.UserControls
             {
                 if (ValidateRichTextBox())
                 {
-                    // strTagForBgc keeps the editor text with its braces so it can be put back
+                    // strTagForBgc keeps the editor text with its braces so they can be put back
                     // after the RTF is taken. For example, "Regards {First Name}" is applied as
                     // "Regards First Name", and the editor shows "Regards {First Name}" again
-                    // afterwards.
+                    // afterwards. The braces are deleted and put back one by one in the editor's
+                    // document, so the text keeps its formatting.
                     strTagForBgc = "";
                     m_strRichTextBoxValue = SignatureRichTextBox.Text;
                     strTagForBgc = m_strRichTextBoxValue;
                     m_strRichTextBoxValue = m_strRichTextBoxValue.Replace("{", "");
                     m_strRichTextBoxValue = m_strRichTextBoxValue.Replace("}", "");
-                    SignatureRichTextBox.Text = m_strRichTextBoxValue;
+                    RichTextBox objDocument = SignatureRichTextBox.Controls.OfType<RichTextBox>().First();
+                    for (int i = objDocument.Find(new char[] { '{', '}' }); i >= 0; i = objDocument.Find(new char[] { '{', '}' }))
+                    {
+                        objDocument.Select(i, 1);
+                        objDocument.SelectedText = "";
+                    }
                     // Fetched here, after the braces are stripped, so that a demo notice appended
                     // below is checked against and added to the text as it will be applied.
                     SysLicensGeneration.LicenseStatus objLicenseStatus = SysLicenseUtil.GetLicenseStatus();
@@ -345,10 +351,19 @@ namespace SelriVel.Office365AdminTool.View.UserControls
                     }
                     #endregion
                     // The RTF is read only after the braces are removed and any demo notice is
-                    // added, so both reach the worker. The next line then puts the braced text
-                    // back into the editor for further editing.
+                    // added, so both reach the worker. The braces then go back into the editor for
+                    // further editing; a demo notice is taken out by putting the braced text back.
                     m_strRTFText = SignatureRichTextBox.Rtf.ToString();
-                    SignatureRichTextBox.Text = strTagForBgc;
+                    for (int i = 0; i < strTagForBgc.Length; i++)
+                    {
+                        if (strTagForBgc[i] == '{' || strTagForBgc[i] == '}')
+                        {
+                            objDocument.Select(i, 0);
+                            objDocument.SelectedText = strTagForBgc[i].ToString();
+                        }
+                    }
+                    if (!SignatureRichTextBox.Text.Equals(strTagForBgc))
+                        SignatureRichTextBox.Text = strTagForBgc;
                     // Exactly one flag ends up true. The worker and ApplySignatureInThread branch
                     // on these flags, not on the radio buttons, because the buttons live on the UI
                     // thread.
@@ -392,6 +407,8 @@ namespace SelriVel.Office365AdminTool.View.UserControls
             String strMethodName = "m_objWorkerFroFetchingMailBoxes_DoWork";
             try
             {
+                // Cleared first, so a fetch that fails or never runs starts no apply thread.
+                m_bFetchMailBoxError = false;
                 DisplayProgressReportForAppySicPcBox(true, "please wait fetching users...");
                 DisplayProgressReportForWaitPicBox(true, "please wait fetching users...");
                 // m_strRTFText is set in btnSave_Click before the worker starts. If it is empty, a
@@ -531,6 +548,8 @@ namespace SelriVel.Office365AdminTool.View.UserControls
                     }
                     else
                     {
+                        DisplayProgressReportForAppySicPcBox(false, "");
+                        DisplayProgressReportForWaitPicBox(false, "");
                         dialogResult = MessageBoxEx.Show(COMMONMESSAGE.MESSAGE_PROBLEM_IN_ADDING_SIGNATURE, COMMONMESSAGE.MESSAGE_CAPTION, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         if (((DialogResult)dialogResult).Equals(DialogResult.OK))
                         {
@@ -540,10 +559,9 @@ namespace SelriVel.Office365AdminTool.View.UserControls
                 }
                 else
                 {
-                    // Apply-to-all reports success without looking at m_bSuccessToAppySignature.
                     DisplayProgressReportForAppySicPcBox(false, "");
                     DisplayProgressReportForWaitPicBox(false, "");
-                    dialogResult = MessageBoxEx.Show(COMMONMESSAGE.MESSAGE_SIGNATURE_APPLIED_SUCCESSFULLY, COMMONMESSAGE.MESSAGE_CAPTION, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    dialogResult = MessageBoxEx.Show(m_bSuccessToAppySignature ? COMMONMESSAGE.MESSAGE_SIGNATURE_APPLIED_SUCCESSFULLY : COMMONMESSAGE.MESSAGE_PROBLEM_IN_ADDING_SIGNATURE, COMMONMESSAGE.MESSAGE_CAPTION, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     if (((DialogResult)dialogResult).Equals(DialogResult.OK))
                     {
                         ButtonVisibility(true);
@@ -555,9 +573,13 @@ namespace SelriVel.Office365AdminTool.View.UserControls
             }
             catch (Exception ex)
             {
-                // On failure, the success flag is cleared and the buttons are enabled again, so
-                // the user can retry.
+                // On failure, the error is logged and shown, the success flag is cleared and the
+                // buttons are enabled again, so the user can retry.
+                Common.Common.m_objLogger.Error(CLASS_NAME + strMethodName + ex.Message + ex.StackTrace);
                 m_bSuccessToAppySignature = false;
+                DisplayProgressReportForAppySicPcBox(false, "");
+                DisplayProgressReportForWaitPicBox(false, "");
+                MessageBoxEx.Show(COMMONMESSAGE.MESSAGE_PROBLEM_IN_ADDING_SIGNATURE, COMMONMESSAGE.MESSAGE_CAPTION, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 ButtonVisibility(true);
             }
         }
