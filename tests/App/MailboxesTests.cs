@@ -71,7 +71,7 @@ namespace Tests.App
                 Assert.True(ui.Form.ContainsFocus);
                 Control objText = ui.Find<Control>("SignatureRichTextBox");
 
-                objText.Text = "";
+                // The fresh editor holds only an empty paragraph.
                 ui.Click("btnSave");
                 Assert.Equal(COMMONMESSAGE.MESSAGE_PROVIDE_SIGNATURE_ERROR, ui.Dialogs.Last());
                 RichTextBox objEditor = objText.Controls.OfType<RichTextBox>().Single();

@@ -219,7 +219,7 @@ namespace SelriVel.Office365AdminTool.View.UserControls
             }
         }
         /// <summary>
-        /// Returns true only for non-empty editor text. An exception also counts as invalid.
+        /// Returns true only for editor text that is not blank. An exception also counts as invalid.
         /// </summary>
         private bool ValidateRichTextBox()
         {
@@ -228,7 +228,7 @@ namespace SelriVel.Office365AdminTool.View.UserControls
             try
             {
                 strText = SignatureRichTextBox.Text.ToString();
-                if (!string.IsNullOrEmpty(strText))
+                if (!string.IsNullOrWhiteSpace(strText))
                 {
                     m_Flag = true;
                 }
