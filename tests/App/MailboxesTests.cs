@@ -116,6 +116,11 @@ namespace Tests.App
                 ui.Find<RadioButton>("radioButtonApplyToAll").Checked = true;
                 Save(ui, COMMONMESSAGE.MESSAGE_PROBLEM_IN_ADDING_SIGNATURE);
                 Assert.Contains("regards John", Signature(Tenant.Load(ui.TenantFile), "john.smith"));
+
+                // After those saves, a refused Exchange sign-in applies nothing and says so.
+                Tenant.Current.FindUser(UiTest.ADMIN).Password = "Changed1!";
+                Save(ui, COMMONMESSAGE.MESSAGE_FAIL_TO_AUTHENTICATE_SERVER);
+                Assert.False(ui.Pump(() => ui.Dialogs.Last() != COMMONMESSAGE.MESSAGE_FAIL_TO_AUTHENTICATE_SERVER, 3000));
             }
         }
 

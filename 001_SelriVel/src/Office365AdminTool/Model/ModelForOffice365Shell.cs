@@ -256,11 +256,11 @@ namespace SelriVel.Office365AdminTool.Model
             {
 
                 // Office365Engine.Authenticate is called with an empty first argument, and the
-                // service is Exchange 2010. Any exception leaves m_ExchangeService unchanged and
+                // service is Exchange 2010. A refused sign-in (no service) or any exception
                 // returns false, so AddSignature must not be called unless this returned true.
                 Office365Engine objEngi = new Office365Engine();
                 m_ExchangeService = objEngi.Authenticate("", m_strO365UserName, m_strO365UserPassword, Office365Engine.ExchangeServerVersion.EXCHANGE2010);
-                boolLoginFlag = true;
+                boolLoginFlag = m_ExchangeService != null;
             }
             catch (Exception)
             {
