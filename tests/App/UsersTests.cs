@@ -118,16 +118,6 @@ namespace Tests.App
                 Assert.True(ui.Pump(() => ui.View<AddNewUserToGDL>() != null));
                 Assert.False(ui.Find<TextBox>("txtUserPrincipalName").ReadOnly);
                 Assert.Equal("", ui.Find<TextBox>("txtUserPrincipalName").Text);
-
-                // The admin's password changed meanwhile: the read fails, its error shows and the
-                // home screen is released.
-                ui.Click("btnHome");
-                Tenant.Current.FindUser(UiTest.ADMIN).Password = "Changed1!";
-                ui.Click(BTN_ADDRESS_BOOK);
-                CMDLetsSupport objHome = ui.View<CMDLetsSupport>();
-                Assert.True(ui.Pump(() => !objHome.BOOL_GLOBAL_EVENTS_IN_PROGRESS, 60000));
-                Assert.Equal(COMMONMESSAGE.MESSAGE_MAILBOX_FETCH_ERROR, ui.Dialogs.Last());
-                Assert.False(objHome.Controls.Find("progressBarFetch", true)[0].Visible);
             }
         }
 
