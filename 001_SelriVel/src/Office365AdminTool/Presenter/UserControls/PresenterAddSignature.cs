@@ -220,11 +220,9 @@ namespace SelriVel.Office365AdminTool.Presenter.UserControls
                                             dataRow = null;
                                             
                                             iProcess = iProcess + 1;
-                                            // Percent done is computed with integer division
-                                            // against the full result count. In single-user mode
-                                            // only one row is processed, so with 40 results the
-                                            // bar reports 100 * 1 / 40 = 2 and then stops.
-                                            iPercentageCount = 100 * iProcess / Count;
+                                            // In single-user mode this one row is the whole
+                                            // work, so the bar reports 100 before the scan stops.
+                                            iPercentageCount = 100;
                                             if (OnProgressChanged != null)
                                             {
                                                 OnProgressChanged(iPercentageCount);
