@@ -332,6 +332,14 @@ namespace SelriVel.Office365AdminTool.Presenter.UserControls
 
             }
 
+            /// <summary>
+            /// Makes a directory value literal text inside RTF: backslashes and braces are escaped.
+            /// </summary>
+            private static string EscapeRtfValue(string p_strValue)
+            {
+                return p_strValue.Replace("\\", "\\\\").Replace("{", "\\{").Replace("}", "\\}");
+            }
+
             private bool RTFValueParser(ref string p_strRTFTextValue, DataRow m_objDataRow)
             {
                 string STR_METHODNAME = "RTFValueParser";
@@ -351,28 +359,28 @@ namespace SelriVel.Office365AdminTool.Presenter.UserControls
                             // other placeholders become empty text. This likely keeps the words
                             // around a name apart.
                             if (!m_objDataRow["FirstName"].ToString().Equals(""))
-                                p_strRTFTextValue = p_strRTFTextValue.Replace("First Name", m_objDataRow["FirstName"].ToString().Replace("\\", "\\\\").Replace("{", "\\{").Replace("}", "\\}"));
+                                p_strRTFTextValue = p_strRTFTextValue.Replace("First Name", EscapeRtfValue(m_objDataRow["FirstName"].ToString()));
                             else
                                 p_strRTFTextValue = p_strRTFTextValue.Replace("First Name", " ");
                         }
                         if (p_strRTFTextValue.Contains("Last Name"))
                         {
                             if (!m_objDataRow["LastName"].ToString().Equals(""))
-                                p_strRTFTextValue = p_strRTFTextValue.Replace("Last Name", m_objDataRow["LastName"].ToString().Replace("\\", "\\\\").Replace("{", "\\{").Replace("}", "\\}"));
+                                p_strRTFTextValue = p_strRTFTextValue.Replace("Last Name", EscapeRtfValue(m_objDataRow["LastName"].ToString()));
                             else
                                 p_strRTFTextValue = p_strRTFTextValue.Replace("Last Name", " ");
                         }
                         if (p_strRTFTextValue.Contains("Display Name"))
                         {
                             if (!m_objDataRow["DisplayName"].ToString().Equals(""))
-                                p_strRTFTextValue = p_strRTFTextValue.Replace("Display Name", m_objDataRow["DisplayName"].ToString().Replace("\\", "\\\\").Replace("{", "\\{").Replace("}", "\\}"));
+                                p_strRTFTextValue = p_strRTFTextValue.Replace("Display Name", EscapeRtfValue(m_objDataRow["DisplayName"].ToString()));
                             else
                                 p_strRTFTextValue = p_strRTFTextValue.Replace("Display Name", "");
                         }
                         if (p_strRTFTextValue.Contains("Email Id"))
                         {
                             if (!m_objDataRow["UserPrincipalName"].ToString().Equals(""))
-                                p_strRTFTextValue = p_strRTFTextValue.Replace("Email Id", m_objDataRow["UserPrincipalName"].ToString().Replace("\\", "\\\\").Replace("{", "\\{").Replace("}", "\\}"));
+                                p_strRTFTextValue = p_strRTFTextValue.Replace("Email Id", EscapeRtfValue(m_objDataRow["UserPrincipalName"].ToString()));
                             else
                                 p_strRTFTextValue = p_strRTFTextValue.Replace("Email Id", "");
                         }
@@ -381,14 +389,14 @@ namespace SelriVel.Office365AdminTool.Presenter.UserControls
                         if (p_strRTFTextValue.Contains("Department"))
                         {
                             if (!m_objDataRow["Department"].ToString().Equals(""))
-                                p_strRTFTextValue = p_strRTFTextValue.Replace("Department", m_objDataRow["Department"].ToString().Replace("\\", "\\\\").Replace("{", "\\{").Replace("}", "\\}"));
+                                p_strRTFTextValue = p_strRTFTextValue.Replace("Department", EscapeRtfValue(m_objDataRow["Department"].ToString()));
                             else
                                 p_strRTFTextValue = p_strRTFTextValue.Replace("Department", "");
                         }
                         if (p_strRTFTextValue.Contains("Country"))
                         {
                             if (!m_objDataRow["Country"].ToString().Equals(""))
-                                p_strRTFTextValue = p_strRTFTextValue.Replace("Country", m_objDataRow["Country"].ToString().Replace("\\", "\\\\").Replace("{", "\\{").Replace("}", "\\}"));
+                                p_strRTFTextValue = p_strRTFTextValue.Replace("Country", EscapeRtfValue(m_objDataRow["Country"].ToString()));
                             else
                                 p_strRTFTextValue = p_strRTFTextValue.Replace("Country", "");
                         }
