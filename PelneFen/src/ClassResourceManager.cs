@@ -65,8 +65,6 @@ namespace PelneFen
         #region GetString
         public string GetString(string p_strName, string p_strSelectedLanguage)
         {
-            String strResult = "";
-
             try
             {
                 // Brackets are stripped so that a key such as "Save(All)" looks up "SaveAll".
@@ -84,9 +82,7 @@ namespace PelneFen
                 // callers can get null as well as an empty string. Key matching is case-sensitive
                 // except after the two-argument constructor, which is the only one that sets
                 // IgnoreCase.
-                strResult = m_objResourceManager.GetString(p_strName, objCul);
-
-                return strResult;
+                return m_objResourceManager.GetString(p_strName, objCul);
             }
             catch (Exception objException)
             {
