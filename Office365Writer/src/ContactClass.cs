@@ -286,9 +286,9 @@ namespace Office365Writer
                 // An HTML body takes precedence, and the plain body is used only when no HTML is
                 // present.
                 if (!string.IsNullOrEmpty(p_contactProperties.HTMLBody))
-                    contact.Body = (MessageBody)p_contactProperties.HTMLBody;
+                    contact.Body = p_contactProperties.HTMLBody;
                 else if (!string.IsNullOrEmpty(p_contactProperties.Body))
-                    contact.Body = (MessageBody)p_contactProperties.Body;
+                    contact.Body = p_contactProperties.Body;
 
                 if (!string.IsNullOrEmpty(p_contactProperties.Categories))
                 {
@@ -451,9 +451,9 @@ namespace Office365Writer
                 string[] membersArray = null;
 
                 if (!string.IsNullOrEmpty(p_contactGroupProperties.HTMLBody))
-                    contactGroup.Body = (MessageBody)p_contactGroupProperties.HTMLBody;
+                    contactGroup.Body = p_contactGroupProperties.HTMLBody;
                 else if (!string.IsNullOrEmpty(p_contactGroupProperties.Body))
-                    contactGroup.Body = (MessageBody)p_contactGroupProperties.Body;
+                    contactGroup.Body = p_contactGroupProperties.Body;
 
                 if (!string.IsNullOrEmpty(p_contactGroupProperties.Categories))
                 {
@@ -700,9 +700,9 @@ namespace Office365Writer
             try
             {
 
-                if (((ImAddressKey)smtpAdress).ToString() != null)
+                if (smtpAdress.ToString() != null)
                 {
-                    return ((ImAddressKey)smtpAdress).ToString();
+                    return smtpAdress.ToString();
                 }
 
             }
@@ -722,9 +722,9 @@ namespace Office365Writer
             try
             {
 
-                if (((EmailAddress)smtpAdress).Address != null)
+                if (smtpAdress.Address != null)
                 {
-                    return ((EmailAddress)smtpAdress).Address;
+                    return smtpAdress.Address;
                 }
 
             }
