@@ -56,7 +56,7 @@ namespace Office365Writer
                 // text, and any other format keeps only the plain body.
                 switch(p_rdoAppointment.BodyFormat)
                 {
-                    case 2:
+                    case (int)RDOBodyFormatEnum.olFormatHTML:
                         if (!string.IsNullOrEmpty(p_rdoAppointment.HTMLBody))
                         {
                             objCalendarProperties.bodyFormat = "HTMLTEXT";
