@@ -1229,12 +1229,12 @@ namespace Office365Writer
         /// <summary>
         /// Maps 1..12 to the server month. Any other value silently yields January.
         /// </summary>
-        private Month returnMonth(int p)
+        private Month returnMonth(int month)
         {
             Month office365Month = Month.January;
             try
             {
-                switch (p)
+                switch (month)
                 {
                     case 1: office365Month = Month.January;
                         break;
@@ -1275,12 +1275,12 @@ namespace Office365Writer
         /// Maps a source instance number to the server week index. 5 maps to Last, and any other
         /// value keeps First.
         /// </summary>
-        private DayOfTheWeekIndex returnDayOfTheWeekIndex(int p)
+        private DayOfTheWeekIndex returnDayOfTheWeekIndex(int instance)
         {
             DayOfTheWeekIndex office365DayOfTheWeekIndex = DayOfTheWeekIndex.First;
             try
             {
-                switch (p)
+                switch (instance)
                 {
                     case 1: office365DayOfTheWeekIndex = DayOfTheWeekIndex.First;
                         break;
@@ -1466,18 +1466,18 @@ namespace Office365Writer
         /// Saturday. Example: 2 | 8 | 32 = 42 gives flags on Monday, Wednesday and Friday. Bits
         /// above 64 are ignored.
         /// </summary>
-        private int[] determineRecurrence(int num)
+        private int[] determineRecurrence(int dayOfWeekMask)
         {
             int[] weekDaySet = new int[7];
             try
             {
-                if ((1 & num) == 1) weekDaySet[0] = 1;
-                if ((2 & num) == 2) weekDaySet[1] = 1;
-                if ((4 & num) == 4) weekDaySet[2] = 1;
-                if ((8 & num) == 8) weekDaySet[3] = 1;
-                if ((16 & num) == 16) weekDaySet[4] = 1;
-                if ((32 & num) == 32) weekDaySet[5] = 1;
-                if ((64 & num) == 64) weekDaySet[6] = 1;
+                if ((1 & dayOfWeekMask) == 1) weekDaySet[0] = 1;
+                if ((2 & dayOfWeekMask) == 2) weekDaySet[1] = 1;
+                if ((4 & dayOfWeekMask) == 4) weekDaySet[2] = 1;
+                if ((8 & dayOfWeekMask) == 8) weekDaySet[3] = 1;
+                if ((16 & dayOfWeekMask) == 16) weekDaySet[4] = 1;
+                if ((32 & dayOfWeekMask) == 32) weekDaySet[5] = 1;
+                if ((64 & dayOfWeekMask) == 64) weekDaySet[6] = 1;
             }
             catch (Exception ex)
             {
