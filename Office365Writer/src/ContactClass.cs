@@ -617,18 +617,18 @@ namespace Office365Writer
                 // order. For "Ann Lee", "Ann" is tried first, and "Lee" is searched only if no
                 // address came back for "Ann". Repeated spaces produce empty words, which are
                 // searched too.
-                string[] philteredSearchParameters = MemberName.Split(' ');
+                string[] searchParameters = MemberName.Split(' ');
 
-                for (int i = 0; i < philteredSearchParameters.Length; i++)
+                for (int i = 0; i < searchParameters.Length; i++)
                 {
                     List<SearchFilter> searchFilterCollection = new List<SearchFilter>();
 
                     // A word matches when it appears anywhere in the given name, nickname, middle
                     // name or surname, so partial words can match other people.
-                    searchFilterCollection.Add(new SearchFilter.ContainsSubstring(ContactSchema.GivenName, philteredSearchParameters[i]));
-                    searchFilterCollection.Add(new SearchFilter.ContainsSubstring(ContactSchema.NickName, philteredSearchParameters[i]));
-                    searchFilterCollection.Add(new SearchFilter.ContainsSubstring(ContactSchema.MiddleName, philteredSearchParameters[i]));
-                    searchFilterCollection.Add(new SearchFilter.ContainsSubstring(ContactSchema.Surname, philteredSearchParameters[i]));
+                    searchFilterCollection.Add(new SearchFilter.ContainsSubstring(ContactSchema.GivenName, searchParameters[i]));
+                    searchFilterCollection.Add(new SearchFilter.ContainsSubstring(ContactSchema.NickName, searchParameters[i]));
+                    searchFilterCollection.Add(new SearchFilter.ContainsSubstring(ContactSchema.MiddleName, searchParameters[i]));
+                    searchFilterCollection.Add(new SearchFilter.ContainsSubstring(ContactSchema.Surname, searchParameters[i]));
 
                     SearchFilter searchFilter = new SearchFilter.SearchFilterCollection(LogicalOperator.Or, searchFilterCollection.ToArray());
 
