@@ -651,16 +651,16 @@ namespace Office365Writer
         /// <summary>
         /// This Subroutine converts a file size in bytes to MB
         /// </summary>
-        /// <param name="fileSizeInKB">Pass the File Size in bytes</param>
+        /// <param name="fileSizeInBytes">Pass the File Size in bytes</param>
         /// <returns>Return File SIze in MB</returns>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private double getFileSizeInMB(long fileSizeInKB)
+        private double getFileSizeInMB(long fileSizeInBytes)
         {
             double mailFileSizeInMB = 0;
             try
             {
                 // Bytes are divided by 1024 twice, so 5,242,880 bytes gives 5.0 MB.
-                mailFileSizeInMB = (fileSizeInKB / 1024d) / 1024d;
+                mailFileSizeInMB = (fileSizeInBytes / 1024d) / 1024d;
             }
             catch (Exception ex)
             {
