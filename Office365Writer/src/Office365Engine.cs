@@ -163,9 +163,9 @@ namespace Office365Writer
                     }
                 }
             }
-            catch (Exception a)
+            catch (Exception ex)
             {
-                ExceptionLogger.logError("Office365Writer Office365Engine Class saveEmail() :", a);
+                ExceptionLogger.logError("Office365Writer Office365Engine Class saveEmail() :", ex);
             }
             return isSaved;
         }
@@ -204,9 +204,9 @@ namespace Office365Writer
                     }
                 }
             }
-            catch (Exception a)
+            catch (Exception ex)
             {
-                ExceptionLogger.logError("Office365Writer Office365Engine Class saveEmail() :", a);
+                ExceptionLogger.logError("Office365Writer Office365Engine Class saveEmail() :", ex);
             }
 
             return isSaved;
@@ -250,11 +250,11 @@ namespace Office365Writer
                     }
                 }
             }
-            catch (Exception a)
+            catch (Exception ex)
             {
-                // In a catch block a is never null; the check has no effect.
-                if (a != null)
-                    ExceptionLogger.logError("Office365Writer Office365Engine Class saveCalendar() :", a);
+                // In a catch block ex is never null; the check has no effect.
+                if (ex != null)
+                    ExceptionLogger.logError("Office365Writer Office365Engine Class saveCalendar() :", ex);
             }
             return isSaved;
         }
@@ -281,10 +281,10 @@ namespace Office365Writer
                     }
                 }
             }
-            catch (Exception a)
+            catch (Exception ex)
             {
-                if (a != null)
-                    ExceptionLogger.logError("Office365Writer Office365Engine Class saveCalendar() :", a);
+                if (ex != null)
+                    ExceptionLogger.logError("Office365Writer Office365Engine Class saveCalendar() :", ex);
             }
             return isSaved;
         }
@@ -323,9 +323,9 @@ namespace Office365Writer
                     }
                 }
             }
-            catch (Exception a)
+            catch (Exception ex)
             {
-                ExceptionLogger.logError("Office365Writer Office365Engine Class saveContact() :", a);
+                ExceptionLogger.logError("Office365Writer Office365Engine Class saveContact() :", ex);
             }
             return isSaved;
         }
@@ -362,9 +362,9 @@ namespace Office365Writer
                     }
                 }
             }
-            catch (Exception a)
+            catch (Exception ex)
             {
-                ExceptionLogger.logError("Office365Writer Office365Engine Class saveContactGroup() :", a);
+                ExceptionLogger.logError("Office365Writer Office365Engine Class saveContactGroup() :", ex);
             }
             return isSaved;
         }
@@ -400,9 +400,9 @@ namespace Office365Writer
                     }
                 }
             }
-            catch (Exception a)
+            catch (Exception ex)
             {
-                ExceptionLogger.logError("Office365Writer Office365Engine Class saveTask() :", a);
+                ExceptionLogger.logError("Office365Writer Office365Engine Class saveTask() :", ex);
             }
             return isSaved;
         }
