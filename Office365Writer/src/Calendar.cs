@@ -1042,8 +1042,7 @@ namespace Office365Writer
 
                         DateTime stDate = new DateTime(p_appointment.Start.Year + (time * intervalYear), p_appointment.Start.Month, date, p_appointment.Start.Hour, p_appointment.Start.Minute, p_appointment.Start.Second);
                         office365Appointment.Start = stDate;
-                        DateTime endDate = new DateTime(stDate.Year, stDate.Month, date, p_appointment.End.Hour, p_appointment.End.Minute, p_appointment.End.Second);
-                        office365Appointment.End = endDate;
+                        office365Appointment.End = new DateTime(stDate.Year, stDate.Month, date, p_appointment.End.Hour, p_appointment.End.Minute, p_appointment.End.Second);
 
                         Boolean _calendarCreated = false;
                         for (int iRetryCount = 1; iRetryCount <= 3; iRetryCount++)

@@ -40,8 +40,7 @@ namespace Office365Writer
                 if (p_rdoMail.EntryID != null)
                 {
                     mailFileName = p_rdoMail.EntryID;
-                    char[] invalids = System.IO.Path.GetInvalidFileNameChars();
-                    foreach (char replace in invalids)
+                    foreach (char replace in System.IO.Path.GetInvalidFileNameChars())
                     {
                         mailFileName = mailFileName.Replace(replace, '_');
                     }

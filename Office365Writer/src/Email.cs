@@ -159,8 +159,7 @@ namespace Office365Writer
 
                 if (p_emailProperties != null)
                 {
-                    ChilkatEmailClass objChilkatemail = new ChilkatEmailClass();
-                    objChilkatEmail2 = objChilkatemail.getChilkatMail(p_emailProperties);
+                    objChilkatEmail2 = new ChilkatEmailClass().getChilkatMail(p_emailProperties);
                 }
 
                 // A null EmailProperties or a failed conversion leaves the mail unsent, and the
@@ -173,10 +172,8 @@ namespace Office365Writer
                     {
                         // ASCIIEncoding replaces every non-ASCII character with '?'. That is safe
                         // only when the MIME text is already 7-bit encoded.
-                        byte[] byteArray = new ASCIIEncoding().GetBytes(objChilkatEmail2.GetMime());                       
                         office365Mail.MimeContent = new MimeContent();
-                        office365Mail.MimeContent.Content = byteArray; 
-                        byteArray = null;
+                        office365Mail.MimeContent.Content = new ASCIIEncoding().GetBytes(objChilkatEmail2.GetMime());
                     }
 
                     return writeToOffice365(p_exchangeService, p_saveMailInFolder, p_emailProperties, office365Mail, objChilkatEmail2.EmailDate, objChilkatEmail2);
@@ -690,8 +687,7 @@ namespace Office365Writer
                     }
                     else
                     {
-                        UserAppConfigDetails userObj = new UserAppConfigDetails();
-                        value = userObj.getValue(key);
+                        value = new UserAppConfigDetails().getValue(key);
                     }
                 }
             }

@@ -110,10 +110,9 @@ namespace Office365Writer
                 {
                     if (!string.IsNullOrEmpty(folderPath))
                     {
-                        Office365Folder objOffice365Folder = new Office365Folder();
                         // p_FolderType is passed through unvalidated; createFolders decides how it
                         // is used.
-                        return objOffice365Folder.createFolders(exchangeService, folderPath, p_FolderType);
+                        return new Office365Folder().createFolders(exchangeService, folderPath, p_FolderType);
                     }
                 }
 
