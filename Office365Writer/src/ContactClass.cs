@@ -286,9 +286,9 @@ namespace Office365Writer
                 // An HTML body takes precedence, and the plain body is used only when no HTML is
                 // present.
                 if (!string.IsNullOrEmpty(p_contactProperties.HTMLBody))
-                    contact.Body = (MessageBody)p_contactProperties.HTMLBody;
+                    contact.Body = p_contactProperties.HTMLBody;
                 else if (!string.IsNullOrEmpty(p_contactProperties.Body))
-                    contact.Body = (MessageBody)p_contactProperties.Body;
+                    contact.Body = p_contactProperties.Body;
 
                 if (!string.IsNullOrEmpty(p_contactProperties.Categories))
                 {
@@ -451,9 +451,9 @@ namespace Office365Writer
                 string[] membersArray = null;
 
                 if (!string.IsNullOrEmpty(p_contactGroupProperties.HTMLBody))
-                    contactGroup.Body = (MessageBody)p_contactGroupProperties.HTMLBody;
+                    contactGroup.Body = p_contactGroupProperties.HTMLBody;
                 else if (!string.IsNullOrEmpty(p_contactGroupProperties.Body))
-                    contactGroup.Body = (MessageBody)p_contactGroupProperties.Body;
+                    contactGroup.Body = p_contactGroupProperties.Body;
 
                 if (!string.IsNullOrEmpty(p_contactGroupProperties.Categories))
                 {
@@ -617,18 +617,18 @@ namespace Office365Writer
                 // order. For "Ann Lee", "Ann" is tried first, and "Lee" is searched only if no
                 // address came back for "Ann". Repeated spaces produce empty words, which are
                 // searched too.
-                string[] philteredSearchParameters = MemberName.Split(' ');
+                string[] searchParameters = MemberName.Split(' ');
 
-                for (int i = 0; i < philteredSearchParameters.Length; i++)
+                for (int i = 0; i < searchParameters.Length; i++)
                 {
                     List<SearchFilter> searchFilterCollection = new List<SearchFilter>();
 
                     // A word matches when it appears anywhere in the given name, nickname, middle
                     // name or surname, so partial words can match other people.
-                    searchFilterCollection.Add(new SearchFilter.ContainsSubstring(ContactSchema.GivenName, philteredSearchParameters[i]));
-                    searchFilterCollection.Add(new SearchFilter.ContainsSubstring(ContactSchema.NickName, philteredSearchParameters[i]));
-                    searchFilterCollection.Add(new SearchFilter.ContainsSubstring(ContactSchema.MiddleName, philteredSearchParameters[i]));
-                    searchFilterCollection.Add(new SearchFilter.ContainsSubstring(ContactSchema.Surname, philteredSearchParameters[i]));
+                    searchFilterCollection.Add(new SearchFilter.ContainsSubstring(ContactSchema.GivenName, searchParameters[i]));
+                    searchFilterCollection.Add(new SearchFilter.ContainsSubstring(ContactSchema.NickName, searchParameters[i]));
+                    searchFilterCollection.Add(new SearchFilter.ContainsSubstring(ContactSchema.MiddleName, searchParameters[i]));
+                    searchFilterCollection.Add(new SearchFilter.ContainsSubstring(ContactSchema.Surname, searchParameters[i]));
 
                     SearchFilter searchFilter = new SearchFilter.SearchFilterCollection(LogicalOperator.Or, searchFilterCollection.ToArray());
 
@@ -700,9 +700,9 @@ namespace Office365Writer
             try
             {
 
-                if (((ImAddressKey)smtpAdress).ToString() != null)
+                if (smtpAdress.ToString() != null)
                 {
-                    return ((ImAddressKey)smtpAdress).ToString();
+                    return smtpAdress.ToString();
                 }
 
             }
@@ -722,9 +722,9 @@ namespace Office365Writer
             try
             {
 
-                if (((EmailAddress)smtpAdress).Address != null)
+                if (smtpAdress.Address != null)
                 {
-                    return ((EmailAddress)smtpAdress).Address;
+                    return smtpAdress.Address;
                 }
 
             }

@@ -159,8 +159,7 @@ namespace Office365Writer
 
                 if (p_emailProperties != null)
                 {
-                    ChilkatEmailClass objChilkatemail = new ChilkatEmailClass();
-                    objChilkatEmail2 = objChilkatemail.getChilkatMail(p_emailProperties);
+                    objChilkatEmail2 = new ChilkatEmailClass().getChilkatMail(p_emailProperties);
                 }
 
                 // A null EmailProperties or a failed conversion leaves the mail unsent, and the
@@ -173,10 +172,8 @@ namespace Office365Writer
                     {
                         // ASCIIEncoding replaces every non-ASCII character with '?'. That is safe
                         // only when the MIME text is already 7-bit encoded.
-                        byte[] byteArray = new ASCIIEncoding().GetBytes(objChilkatEmail2.GetMime());                       
                         office365Mail.MimeContent = new MimeContent();
-                        office365Mail.MimeContent.Content = byteArray; 
-                        byteArray = null;
+                        office365Mail.MimeContent.Content = new ASCIIEncoding().GetBytes(objChilkatEmail2.GetMime());
                     }
 
                     return writeToOffice365(p_exchangeService, p_saveMailInFolder, p_emailProperties, office365Mail, objChilkatEmail2.EmailDate, objChilkatEmail2);
@@ -651,16 +648,16 @@ namespace Office365Writer
         /// <summary>
         /// This Subroutine converts a file size in bytes to MB
         /// </summary>
-        /// <param name="fileSizeInKB">Pass the File Size in bytes</param>
+        /// <param name="fileSizeInBytes">Pass the File Size in bytes</param>
         /// <returns>Return File SIze in MB</returns>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private double getFileSizeInMB(long fileSizeInKB)
+        private double getFileSizeInMB(long fileSizeInBytes)
         {
             double mailFileSizeInMB = 0;
             try
             {
                 // Bytes are divided by 1024 twice, so 5,242,880 bytes gives 5.0 MB.
-                mailFileSizeInMB = (fileSizeInKB / 1024d) / 1024d;
+                mailFileSizeInMB = (fileSizeInBytes / 1024d) / 1024d;
             }
             catch (Exception ex)
             {
@@ -690,8 +687,7 @@ namespace Office365Writer
                     }
                     else
                     {
-                        UserAppConfigDetails userObj = new UserAppConfigDetails();
-                        value = userObj.getValue(key);
+                        value = new UserAppConfigDetails().getValue(key);
                     }
                 }
             }
