@@ -198,23 +198,23 @@ namespace SelriVel.Office365AdminTool.Presenter.UserControls
                                         // matches O365USERNAME, ignoring case, is kept. The break
                                         // below ends the scan at the first match, so at most one
                                         // row is added.
-                                        if (((System.Management.Automation.PSMemberInfo)result.Properties["UserPrincipalName"]).Value.ToString().Equals(Common.Common.m_objModelForOffice365.O365USERNAME.ToString(),
+                                        if (result.Properties["UserPrincipalName"].Value.ToString().Equals(Common.Common.m_objModelForOffice365.O365USERNAME.ToString(),
                                                                     StringComparison.InvariantCultureIgnoreCase))
                                         {
                                             dataRow = m_objMailBoxInfoDataTable.NewRow();
 
                                             if (result.Properties["DisplayName"] != null && result.Properties["DisplayName"].Value != null)
-                                                dataRow["DisplayName"] = ((System.Management.Automation.PSMemberInfo)result.Properties["DisplayName"]).Value.ToString();
+                                                dataRow["DisplayName"] = result.Properties["DisplayName"].Value.ToString();
                                             if (result.Properties["FirstName"] != null && result.Properties["FirstName"].Value != null)
-                                                dataRow["FirstName"] = ((System.Management.Automation.PSMemberInfo)result.Properties["FirstName"]).Value.ToString();
+                                                dataRow["FirstName"] = result.Properties["FirstName"].Value.ToString();
                                             if (result.Properties["LastName"] != null && result.Properties["LastName"].Value != null)
-                                                dataRow["LastName"] = ((System.Management.Automation.PSMemberInfo)result.Properties["LastName"]).Value.ToString();
+                                                dataRow["LastName"] = result.Properties["LastName"].Value.ToString();
                                             if (result.Properties["UserPrincipalName"] != null && result.Properties["UserPrincipalName"].Value != null)
-                                                dataRow["UserPrincipalName"] = ((System.Management.Automation.PSMemberInfo)result.Properties["UserPrincipalName"]).Value.ToString();
+                                                dataRow["UserPrincipalName"] = result.Properties["UserPrincipalName"].Value.ToString();
                                             if (result.Properties["Department"] != null && result.Properties["Department"].Value != null)
-                                                dataRow["Department"] = ((System.Management.Automation.PSMemberInfo)result.Properties["Department"]).Value.ToString();
+                                                dataRow["Department"] = result.Properties["Department"].Value.ToString();
                                             if (result.Properties["Country"] != null && result.Properties["Country"].Value != null)
-                                                dataRow["Country"] = ((System.Management.Automation.PSMemberInfo)result.Properties["Country"]).Value.ToString();
+                                                dataRow["Country"] = result.Properties["Country"].Value.ToString();
                                             
                                             m_objMailBoxInfoDataTable.Rows.Add(dataRow);
                                             dataRow = null;
@@ -235,17 +235,17 @@ namespace SelriVel.Office365AdminTool.Presenter.UserControls
                                         dataRow = m_objMailBoxInfoDataTable.NewRow();
 
                                         if (result.Properties["DisplayName"] != null && result.Properties["DisplayName"].Value != null)
-                                            dataRow["DisplayName"] = ((System.Management.Automation.PSMemberInfo)result.Properties["DisplayName"]).Value.ToString();
+                                            dataRow["DisplayName"] = result.Properties["DisplayName"].Value.ToString();
                                         if (result.Properties["FirstName"] != null && result.Properties["FirstName"].Value != null)
-                                            dataRow["FirstName"] = ((System.Management.Automation.PSMemberInfo)result.Properties["FirstName"]).Value.ToString();
+                                            dataRow["FirstName"] = result.Properties["FirstName"].Value.ToString();
                                         if (result.Properties["LastName"] != null && result.Properties["LastName"].Value != null)
-                                            dataRow["LastName"] = ((System.Management.Automation.PSMemberInfo)result.Properties["LastName"]).Value.ToString();
+                                            dataRow["LastName"] = result.Properties["LastName"].Value.ToString();
                                         if (result.Properties["UserPrincipalName"] != null && result.Properties["UserPrincipalName"].Value != null)
-                                            dataRow["UserPrincipalName"] = ((System.Management.Automation.PSMemberInfo)result.Properties["UserPrincipalName"]).Value.ToString();
+                                            dataRow["UserPrincipalName"] = result.Properties["UserPrincipalName"].Value.ToString();
                                         if (result.Properties["Department"] != null && result.Properties["Department"].Value != null)
-                                            dataRow["Department"] = ((System.Management.Automation.PSMemberInfo)result.Properties["Department"]).Value.ToString();
+                                            dataRow["Department"] = result.Properties["Department"].Value.ToString();
                                         if (result.Properties["Country"] != null && result.Properties["Country"].Value != null)
-                                            dataRow["Country"] = ((System.Management.Automation.PSMemberInfo)result.Properties["Country"]).Value.ToString();
+                                            dataRow["Country"] = result.Properties["Country"].Value.ToString();
                                         
                                         m_objMailBoxInfoDataTable.Rows.Add(dataRow);
                                         dataRow = null;
