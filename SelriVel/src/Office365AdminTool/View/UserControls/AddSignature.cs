@@ -541,7 +541,7 @@ namespace SelriVel.Office365AdminTool.View.UserControls
                         {
                             dialogResult = MessageBoxEx.Show(COMMONMESSAGE.MESSAGE_SIGNATURE_APPLIED_SUCCESSFULLY, COMMONMESSAGE.MESSAGE_CAPTION, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         }
-                        if (((DialogResult)dialogResult).Equals(DialogResult.OK))
+                        if (dialogResult.Equals(DialogResult.OK))
                         {
                             ButtonVisibility(true);
                         }
@@ -551,7 +551,7 @@ namespace SelriVel.Office365AdminTool.View.UserControls
                         DisplayProgressReportForAppySicPcBox(false, "");
                         DisplayProgressReportForWaitPicBox(false, "");
                         dialogResult = MessageBoxEx.Show(COMMONMESSAGE.MESSAGE_PROBLEM_IN_ADDING_SIGNATURE, COMMONMESSAGE.MESSAGE_CAPTION, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                        if (((DialogResult)dialogResult).Equals(DialogResult.OK))
+                        if (dialogResult.Equals(DialogResult.OK))
                         {
                             ButtonVisibility(true);
                         }
@@ -562,7 +562,7 @@ namespace SelriVel.Office365AdminTool.View.UserControls
                     DisplayProgressReportForAppySicPcBox(false, "");
                     DisplayProgressReportForWaitPicBox(false, "");
                     dialogResult = MessageBoxEx.Show(m_bSuccessToAppySignature ? COMMONMESSAGE.MESSAGE_SIGNATURE_APPLIED_SUCCESSFULLY : COMMONMESSAGE.MESSAGE_PROBLEM_IN_ADDING_SIGNATURE, COMMONMESSAGE.MESSAGE_CAPTION, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                    if (((DialogResult)dialogResult).Equals(DialogResult.OK))
+                    if (dialogResult.Equals(DialogResult.OK))
                     {
                         ButtonVisibility(true);
                     }
