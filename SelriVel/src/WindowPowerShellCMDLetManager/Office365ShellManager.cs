@@ -556,10 +556,10 @@ namespace SelriVel.WindowPowerShellCMDLetManager
             {
                 m_PowerShellSnapIn.Commands.Clear();
                 m_PowerShellSnapIn.AddCommand("Get-Transportrule");
-                Collection<PSObject> flag = m_PowerShellSnapIn.Invoke();
+                Collection<PSObject> rules = m_PowerShellSnapIn.Invoke();
                 // Every existing transport rule is disabled first, so the new disclaimer rule is
                 // the only one left active.
-                foreach (PSObject rule in flag)
+                foreach (PSObject rule in rules)
                 {
                     m_PowerShellSnapIn.Commands.Clear();
                     m_PowerShellSnapIn.AddCommand("Disable-Transportrule");
@@ -625,8 +625,8 @@ namespace SelriVel.WindowPowerShellCMDLetManager
                     powershell.AddCommand("Get-Mailbox");
                     powershell.AddParameter("RecipientTypeDetails", "UserMailbox");
 
-                    Collection<PSObject> v = powershell.Invoke();
-                    foreach (PSObject psObject in v)
+                    Collection<PSObject> mailboxes = powershell.Invoke();
+                    foreach (PSObject psObject in mailboxes)
                     {
                         // A mailbox with a null DisplayName or PrimarySmtpAddress throws here, and
                         // nothing in this method catches it.
