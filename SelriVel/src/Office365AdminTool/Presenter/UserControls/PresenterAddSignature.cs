@@ -139,12 +139,12 @@ namespace SelriVel.Office365AdminTool.Presenter.UserControls
 
                 try
                 {
-                    MarkupConverter.MarkupConverter strHTMLValue = new MarkupConverter.MarkupConverter();
+                    MarkupConverter.MarkupConverter objMarkupConverter = new MarkupConverter.MarkupConverter();
                     p_bSigAppliedSuccess = m_objHashTable.Count > 0;
 
                     foreach (DictionaryEntry entry in m_objHashTable)
                     {
-                        strHTMLString = strHTMLValue.ConvertRtfToHtml(entry.Value.ToString());
+                        strHTMLString = objMarkupConverter.ConvertRtfToHtml(entry.Value.ToString());
 
                         if (!AddSignatureToUser(entry.Key.ToString(), strHTMLString))
                         {
