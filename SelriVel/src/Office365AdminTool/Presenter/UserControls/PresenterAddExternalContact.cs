@@ -68,17 +68,17 @@ namespace SelriVel.Office365AdminTool.Presenter.UserControls
         internal void UpdateUser(AddExternalUserInfoMaintatiner userEntry)
         {
             string m_strFunctionName = "UpdateUser";
-            string m_strPassword = string.Empty;
+            string m_strMessage = string.Empty;
             
 
             try
             {
                 // The string returned by the model is handed to ClearEntries, and the event is
                 // raised only when the update did not throw.
-                m_strPassword = Common.Common.m_objModelForOffice365.UpdateUser(userEntry);
+                m_strMessage = Common.Common.m_objModelForOffice365.UpdateUser(userEntry);
                 if (ClearEntries  !=null)
                 {
-                    ClearEntries(m_strPassword);
+                    ClearEntries(m_strMessage);
                 }
             }
             catch (Exception e)
@@ -105,10 +105,10 @@ namespace SelriVel.Office365AdminTool.Presenter.UserControls
             System.Data.DataTable m_objDataTable = null;
 
             f_stringPassWordCSVPath = "";
-            CsvFileWriter password = null;
+            CsvFileWriter m_objCSVWriter = null;
 
             string m_strCreatedUserPrincipalName = string.Empty;
-            string m_strCreatedUserPassword = string.Empty;
+            string m_strContactStatus = string.Empty;
 
             
 
@@ -124,7 +124,7 @@ namespace SelriVel.Office365AdminTool.Presenter.UserControls
                     // The status file is written next to the executable, so that folder must be
                     // writable.
                     f_stringPassWordCSVPath = f_stringPassWordCSVPath + "\\" + m_stringFileName + "- EXTERNAL_USER_STATUS.CSV";
-                    password = new CsvFileWriter(f_stringPassWordCSVPath);
+                    m_objCSVWriter = new CsvFileWriter(f_stringPassWordCSVPath);
                 }
 
 
@@ -180,9 +180,9 @@ namespace SelriVel.Office365AdminTool.Presenter.UserControls
                          
                         // An empty or null return is treated as a failed creation for this
                         // contact.
-                        m_strCreatedUserPassword= Common.Common.m_objModelForOffice365.UpdateUser(userEntry,true);
+                        m_strContactStatus= Common.Common.m_objModelForOffice365.UpdateUser(userEntry,true);
 
-                        if (!string.IsNullOrEmpty(m_strCreatedUserPassword))
+                        if (!string.IsNullOrEmpty(m_strContactStatus))
                         {
                             CsvRow m_objCSVRow = new CsvRow();
                             // A status row is written only when the contact has a name, so
@@ -191,11 +191,11 @@ namespace SelriVel.Office365AdminTool.Presenter.UserControls
                             {
                                 m_objCSVRow.Add(userEntry.USER_NAME.ToString());
 
-                                m_objCSVRow.Add(m_strCreatedUserPassword);
-                                password.WriteRow(m_objCSVRow);
+                                m_objCSVRow.Add(m_strContactStatus);
+                                m_objCSVWriter.WriteRow(m_objCSVRow);
                                 // Flushing after every row keeps results already written on disk
                                 // if a later row throws.
-                                password.Flush();
+                                m_objCSVWriter.Flush();
                             }
                         }
                         else
@@ -205,7 +205,7 @@ namespace SelriVel.Office365AdminTool.Presenter.UserControls
                             {
                                 m_objCSVRow.Add(userEntry.USER_NAME.ToString());
                                 m_objCSVRow.Add(@"Error In Creating User");
-                                password.WriteRow(m_objCSVRow);
+                                m_objCSVWriter.WriteRow(m_objCSVRow);
                             }
                             // The failure is also logged, which covers rows with no name that
                             // never reach the status CSV.
@@ -215,7 +215,7 @@ namespace SelriVel.Office365AdminTool.Presenter.UserControls
 
 
                      
-                        password.Flush();
+                        m_objCSVWriter.Flush();
                     }                     
                 }
 
@@ -235,11 +235,11 @@ namespace SelriVel.Office365AdminTool.Presenter.UserControls
             }
             finally
             {
-                if (password != null)
+                if (m_objCSVWriter != null)
                 {
-                    password.Close();
+                    m_objCSVWriter.Close();
                 }
-                password = null;
+                m_objCSVWriter = null;
             }
 
             return m_boolReturn;
