@@ -68,13 +68,13 @@ namespace SelriVel.Office365AdminTool.Presenter.UserControls
         internal void UpdateUser(UserOpertaionType m_UserOperationTypeToPerform, AddUserInfoMaintatiner userEntry)
         {
             const string METHOD_NAME = "UpdateUser";
-            string is_Created = string.Empty;
+            string strPassword = string.Empty;
             try
             {
-                is_Created = Common.Common.m_objModelForOffice365.UpdateUser(m_UserOperationTypeToPerform, userEntry);
-                if (!string.IsNullOrEmpty(is_Created))
+                strPassword = Common.Common.m_objModelForOffice365.UpdateUser(m_UserOperationTypeToPerform, userEntry);
+                if (!string.IsNullOrEmpty(strPassword))
                     if (UpdatePassInTextBox != null)
-                        UpdatePassInTextBox(is_Created);
+                        UpdatePassInTextBox(strPassword);
             }
             catch (Exception exc)
             {
