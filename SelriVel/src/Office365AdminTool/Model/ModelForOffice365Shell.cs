@@ -117,17 +117,17 @@ namespace SelriVel.Office365AdminTool.Model
         {
             try
             {
-                OnFailToGetOnlineUserInfo flatArg = new OnFailToGetOnlineUserInfo();
-                flatArg.USER_NAME = p_strUserName;
-                flatArg.USER_PASSWORD = p_strUsrePassWord;
-                flatArg.ERROR_MESSAGE = p_strErrorMessage;
+                OnFailToGetOnlineUserInfo objOnFailToGetOnlineUser = new OnFailToGetOnlineUserInfo();
+                objOnFailToGetOnlineUser.USER_NAME = p_strUserName;
+                objOnFailToGetOnlineUser.USER_PASSWORD = p_strUsrePassWord;
+                objOnFailToGetOnlineUser.ERROR_MESSAGE = p_strErrorMessage;
                 // The message is stored before subscribers are notified, so it can still be read
                 // if a handler throws; any exception from a handler is swallowed below.
                 m_strErrorWhileReadingOnlineUser = p_strErrorMessage;
 
                 if (OnFailInReadingUserInfo != null)
                 {
-                    OnFailInReadingUserInfo(flatArg);
+                    OnFailInReadingUserInfo(objOnFailToGetOnlineUser);
                 }
             }
             catch (Exception)
