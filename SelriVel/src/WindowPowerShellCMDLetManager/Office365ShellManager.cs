@@ -567,7 +567,7 @@ namespace SelriVel.WindowPowerShellCMDLetManager
                     // Confirm false stops the prompt, which a remote session with no user could
                     // not answer.
                     m_PowerShellSnapIn.AddParameter("Confirm", false);
-                    Collection<PSObject> pSObjects = m_PowerShellSnapIn.Invoke();
+                    m_PowerShellSnapIn.Invoke();
                 }
                 m_PowerShellSnapIn.Commands.Clear();
                 m_PowerShellSnapIn.AddCommand("New-Transportrule");
