@@ -339,7 +339,7 @@ namespace SelriVel.Office365AdminTool.Model
                 // The return message is ignored and no message box is shown, so a bulk CSV update
                 // can run without prompts. The caller sees only the cmdlet output and cannot tell
                 // a failure apart from empty output.
-                string strReturnMessage = m_objOffice365Shell.UserOperation(p_UpdateTypeType, p_UserToUpdate, out strCMDLetResult);
+                m_objOffice365Shell.UserOperation(p_UpdateTypeType, p_UserToUpdate, out strCMDLetResult);
 
             }
             catch (Exception) { return strCMDLetResult; }
@@ -499,7 +499,7 @@ namespace SelriVel.Office365AdminTool.Model
                         powerShell.AddParameter("Member", "sample.member@sampletenant.example");
                         // The results are not examined, so a failed add is only visible through an
                         // exception, and that is written to the console.
-                        Collection<PSObject> results1 = powerShell.Invoke();
+                        powerShell.Invoke();
                     }
                 }
             }
