@@ -198,7 +198,7 @@ namespace SelriVel.Office365AdminTool.View.Forms
             // The form is registered under MainForm before the first NavigateTo call, which names
             // MainForm as the host.
             m_objViewMgr.HT_VIEW_MAINTAINER.Add(VIEW_TYPE_NAME.MainForm, this);
-            View.UserControls.SignInCredential cred = (View.UserControls.SignInCredential)m_objViewMgr.CreateView(VIEW_TYPE_NAME.SignInCrential);
+            m_objViewMgr.CreateView(VIEW_TYPE_NAME.SignInCrential);
             m_objViewMgr.NavigateTo(VIEW_TYPE_NAME.MainForm, VIEW_TYPE_NAME.SignInCrential);
             Common.Common.COMMON_VIEW_MGR_OBJ = m_objViewMgr;
         }
