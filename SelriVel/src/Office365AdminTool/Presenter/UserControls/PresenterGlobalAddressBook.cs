@@ -214,8 +214,7 @@ namespace SelriVel.Office365AdminTool.Presenter.UserControls
                 // Grid row and column indexes are used directly as the DataRow index and the
                 // column ordinal. The grid columns must therefore stay in the table's order: User,
                 // FirstName, LastName, DisplayName, UserPrincipalName, Department, Country.
-                Object value = m_objMailBoxInfoDataTable.Rows[e.RowIndex][e.ColumnIndex];
-                e.Value = value;
+                e.Value = m_objMailBoxInfoDataTable.Rows[e.RowIndex][e.ColumnIndex];
             }
             catch (Exception ex)
             {

@@ -631,8 +631,7 @@ namespace SelriVel.Office365AdminTool.Presenter.UserControls
             {
                 // Cells are read by grid position, so the grid columns must stay in the same order
                 // as the table columns.
-                object value = m_objMailBoxInfoDataTable.Rows[e.RowIndex][e.ColumnIndex];
-                e.Value = value;
+                e.Value = m_objMailBoxInfoDataTable.Rows[e.RowIndex][e.ColumnIndex];
             }
             catch (Exception ex)
             {
