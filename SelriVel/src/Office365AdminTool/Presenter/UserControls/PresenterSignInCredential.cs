@@ -114,7 +114,7 @@ namespace SelriVel.Office365AdminTool.Presenter.UserControls
         /// Overwrites save.dat with a single encrypted line, the same one-line layout that
         /// LoadUserNameValue reads back.
         /// </summary>
-        public void SaveDoubleValue(string val)
+        public void SaveUserNameValue(string val)
         {
             string valEncrypt = Util.EncodePasswordWithKey(val.ToString(), true);
             File.WriteAllLines("save.dat", new System.String[]

@@ -114,7 +114,7 @@ namespace SelriVel.Office365AdminTool.View.UserControls
                     RaiseValidateFailure(m_strAuthenticationMessage);
                     return;
                 }
-                m_objPresenterSignInCredential.SaveDoubleValue(GetValueEnterFromUserName());
+                m_objPresenterSignInCredential.SaveUserNameValue(GetValueEnterFromUserName());
                 if (OnAuthenticateSuccess != null)
                     OnAuthenticateSuccess(new OnSucessAuthenticationEventArgs(GetValueEnterFromUserName(), GetValueEnterFromTextBoxPassWord()));
             }
